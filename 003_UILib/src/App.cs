@@ -1,0 +1,11 @@
+using System.Windows;
+
+namespace UILib
+{
+    /// <summary>
+    /// App
+    /// </summary>
+    public class App : Application
+    {
+    }
+}
