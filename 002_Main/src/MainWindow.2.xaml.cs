@@ -369,9 +369,9 @@ namespace Main
                 //Calls the Garbage Collector to remove idle data  
                 GC.Collect();
                 //gets the active window
-                IntPtr foregroundWindow = NativeMethods.GetForegroundWindow();
-                uint pid;
-                NativeMethods.GetWindowThreadProcessId(foregroundWindow, out pid);
+                IntPtr foregroundWindow = GetForegroundWindow();
+                int pid;
+                GetWindowThreadProcessId(foregroundWindow, out pid);
 
                 // remember the uint is the Process Id (PID)
                 Process proc = Process.GetProcessById((int)pid);
@@ -648,7 +648,7 @@ namespace Main
 
         private void ProfileLink(object sender, MouseButtonEventArgs e)
         {
-            string[] FilePath = Functions.SelectLinkFile(true);
+            string[] FilePath = HID.Functions.SelectLinkFile(true);
             // An empty first element means no program was chosen.
             if (FilePath[0] != "")
                 {

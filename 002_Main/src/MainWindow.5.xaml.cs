@@ -229,15 +229,13 @@ namespace Main
             // This handler is shared by the radio buttons named Profile0 to Profile3. The digit
             // after "Profile" is the profile index, so "Profile2" gives 2.
             Define.Profile = Convert.ToByte(((RadioButton)sender).Name.Replace("Profile", ""));
-            this.IcGM.setCurrentProfile(Define.Profile, true);
+            IcGM.setCurrentProfile(Define.Profile, true);
         }
 
         private void ProfileButton_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             ((TextBox)sender).IsReadOnly = false;
         }
-
-        private string StringTemp;
 
         /// <summary>
         /// Gaining focus makes the box read-only until a double-click. Text is restored from

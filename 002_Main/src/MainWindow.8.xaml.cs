@@ -6,9 +6,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using System.Windows.Interop;
 using System.Windows.Media.Animation;
-using HID.Macro;
+using static HID.Macro;
 using Main.Properties;
-using RAT.AIR;
 
 namespace Main
 {

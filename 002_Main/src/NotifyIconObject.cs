@@ -5,7 +5,6 @@ using Microsoft.Win32;
 using System.Windows;
 using System.Windows.Forms;
 using System.Drawing;
-using UI;
 using System.Diagnostics;
 using TaskScheduler;
 using Size = System.Drawing.Size;
