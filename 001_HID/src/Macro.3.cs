@@ -4,22 +4,43 @@ using System.Windows;
 namespace HID
 {
     /// <summary>
-    /// Holds the key tables and the two status strings as public static fields with no
-    /// initializers. All of them must be assigned before GetKeyScanCode is called. Because they are
-    /// shared, reassigning one changes the mapping for every caller.
+    /// Holds the key tables and the status strings as public static fields. The strings have
+    /// fixed initializers; the tables have none and must be assigned (LanguageSelect does it)
+    /// before GetKeyScanCode is called. Because they are shared, reassigning one changes the
+    /// mapping for every caller.
     /// </summary>
-    public class Macro
+    public partial class Macro
     {
         /// <summary>
         /// Status is compared with ==, which is ordinal and case-sensitive. If S75 and S76 held the
         /// same text, every event would count as a press, because S75 is tested first.
         /// </summary>
-        public static string S75;//down
+        public static string S75 = "Key down";//down
         /// <summary>
         /// A Status equal to this gives the base code with bit 7 set. For the reset entries it is
         /// accepted the same as S75.
         /// </summary>
-        public static string S76;//up
+        public static string S76 = "Key up";//up
+        /// <summary>
+        /// Names for the modifier codes 0x70 to 0x77 and the mouse codes 0x78 to 0x7C, 0x7E and
+        /// 0xFE in GetKeyData, equal to element [0] of BE01 to BE71 and BFF1 to BFF7. RecordMacro
+        /// drops a step whose name is empty, and the main window compares the mouse names.
+        /// </summary>
+        public static string S77 = "L-Ctrl";
+        public static string S78 = "L-Shift";
+        public static string S79 = "L-Alt";
+        public static string S80 = "L-Win";
+        public static string S81 = "R-Ctrl";
+        public static string S82 = "R-Shift";
+        public static string S83 = "R-Alt";
+        public static string S84 = "R-Win";
+        public static string S85 = "Scroll Down";
+        public static string S100 = "Scroll Up";
+        public static string Text001 = "Left Click";
+        public static string Text002 = "Right Click";
+        public static string Text003 = "Scroll Click";
+        public static string Text004 = "Backward";
+        public static string Text005 = "Forward";
         /// <summary>
         /// Each table is read at index 3 as hexadecimal scan-code text. Tables whose branch checks
         /// the key name also use index 0 as the exact key name. No other index is read here.
@@ -90,6 +111,7 @@ namespace HID
         public static string[] B44;//F110x44
         public static string[] B45;//F120x45
         public static string[] B46;//PrintScreen0x46
+        public static string[] B461;//PrintScreen0xC6
         public static string[] B47;//ScrollLock0x47
         public static string[] B48;//Pause0x48
         public static string[] B49;//Insert0x49
@@ -121,6 +143,14 @@ namespace HID
         public static string[] B63;//KeypadDecimal0x63
         public static string[] B64;//NonUSBackslash0x64
         public static string[] B65;//Application0x65
+        public static string[] BE0;//LeftControl0xE0
+        public static string[] BE1;//LeftShift0xE1
+        public static string[] BE2;//LeftAlt0xE2
+        public static string[] BE3;//LeftGUI0xE3
+        public static string[] BE4;//RightControl0xE4
+        public static string[] BE5;//RightShift0xE5
+        public static string[] BE6;//RightAlt0xE6
+        public static string[] BE7;//RightGUI0xE7
         /// <summary>
         /// BE01 to BE71 produce 0x70 to 0x77, despite the codes written in their names.
         /// </summary>
@@ -143,6 +173,30 @@ namespace HID
         public static string[] BFF5;//Macro3
         public static string[] BFF6;//Macro4
         public static string[] BFF7;//Macro5
+        /// <summary>
+        /// Recording state: the previous raw input (rows of 3, 8 and 6 items, sized by
+        /// initKeyDatax), the step counter and the stopwatch that times the delays between steps.
+        /// </summary>
+        public static System.Collections.ArrayList[] KeyboardDatax = new System.Collections.ArrayList[3];
+        public static System.Diagnostics.Stopwatch Watchtime = new System.Diagnostics.Stopwatch();
+        public static long Time1;
+        public static long Time2;
+        public static int MacroCount;
+        public static short lan;
+
+        /// <summary>
+        /// One recorded step. Button stays null when RecordMacro records nothing.
+        /// </summary>
+        public class Macrox
+        {
+            public string VisualKcode;
+            public string Kcode;
+            public string Button;
+            public string Action;
+            public string No;
+            public string Delay;
+        }
+
         /// <summary>
         /// Maps one key event to one device byte. It walks the tables in a fixed order and stops at
         /// the first entry whose fourth element, read as hexadecimal, equals ScanCode. Some entries

@@ -16,6 +16,16 @@ namespace HID
         /// </summary>
         private static System.Diagnostics.Stopwatch WatchTime = new System.Diagnostics.Stopwatch();
         private static bool result = false;
+
+        /// <summary>
+        /// GetMName and GetPName decode with BIG5, which .NET provides only after this provider
+        /// is registered.
+        /// </summary>
+        static Functions()
+        {
+            Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+        }
+
         /// <summary>
         /// Any exception from the delete is swallowed, so a missing, locked or protected file gives
         /// no signal to the caller.

@@ -223,8 +223,8 @@ namespace HID
 
         #region Path Variables
 
-        internal static string Company = "GALRAZO GLOBAL";
-        internal static string Product = "R.A.T. AIR";
+        public static string Company = "GALRAZO GLOBAL";
+        public static string Product = "R.A.T. AIR";
 
         /// <summary>
         /// The trailing separator lets the file names be appended directly. getLanguagePath builds
