@@ -227,7 +227,7 @@ namespace Main
             Define.Profile = (byte) IcGM.getCurrentProfile();
             // An out-of-range profile number from the device falls back to profile 0, and the
             // device is told so.
-            if (Define.Profile > 4)
+            if (Define.Profile > 3)
             {
                 Define.Profile = 0;
                 IcGM.setCurrentProfile(0, false);
@@ -269,8 +269,6 @@ namespace Main
                 m_LEDParms[1][5] = m_RxSpeedData[3];
             }
             m_nSelLed = 0;
-            // Taken after loading, so the LED editor can revert to what the device held.
-            backupLEDUISettings();
 
 
             // Macro records are numbered profile * 14 + slot, so profile 2, slot 5 reads record
@@ -455,6 +453,10 @@ namespace Main
         /// </summary>
         private void ReadProgressComplete(object sender, RunWorkerCompletedEventArgs e)
         {
+            // Taken after loading, so the LED editor can revert to what the device held. It reads
+            // the colour control, so it runs here on the UI thread, not in ReadDataProgress.
+            backupLEDUISettings();
+
             // The receiver LED page and the wireless mouse picture are used only when a receiver
             // is attached.
             PADLED.IsEnabled = m_bIsRxConnected;
@@ -588,7 +590,7 @@ namespace Main
             }
 
             // Opens the link through the shell. Unrecognised button names open the home page.
-            System.Diagnostics.Process.Start(Link);
+            System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo(Link) { UseShellExecute = true });
         }
 
         private void APPLY_Button(object sender, RoutedEventArgs e)

@@ -303,9 +303,8 @@ namespace Main
         {
             Label destinationLabel = (Label)sender;
             LabelSet.BackGround(destinationLabel, new Uri("pack://application:,,,/Resources/Share/HOT_N.png"));
-            // Tag holds the button index. Convert.ToByte throws for a tag that is not a number
-            // from 0 to 255, and tags of 14 and above have no slot in the button table.
-            int button = Convert.ToByte(destinationLabel.Tag);
+            // The label's name gives its slot in the button table; 255 marks a label with no slot.
+            int button = buttonNo_Ui2Real(destinationLabel.Name);
             
             if (14 <= button) 
                 return;
@@ -454,7 +453,7 @@ namespace Main
         void Button_Click(object sender, RoutedEventArgs e)
         {
             // Opens the Windows Mouse control panel applet.
-            Process.Start("main.cpl");
+            Process.Start(new ProcessStartInfo("main.cpl") { UseShellExecute = true });
         }
 
         private void RESET(object sender, RoutedEventArgs e)

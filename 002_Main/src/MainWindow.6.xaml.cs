@@ -274,8 +274,8 @@ namespace Main
                 return;
             }
 
-            // Each profile spans 14 button slots. Example: profile 2, Tag 3 gives 14*2+3 = 31.
-            int BeginAddressBytes = (14 * (int)Define.Profile) + Convert.ToByte(Key.Tag);
+            // Each profile spans 14 button slots. Example: profile 2, KEY4_N (slot 3) gives 14*2+3 = 31.
+            int BeginAddressBytes = (14 * (int)Define.Profile) + buttonNo_Ui2Real(Key.Name.Replace("_N", ""));
             byte[] writeBuf = this.translatingMacroFileToBlock(MacroName);
             IcGM.writeMacro(BeginAddressBytes, writeBuf, 0, null);
 

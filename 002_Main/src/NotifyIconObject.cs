@@ -137,7 +137,7 @@ namespace Main
         }
         static void Web_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("http://www.vendor.example/");
+            System.Diagnostics.Process.Start(new ProcessStartInfo("http://www.vendor.example/") { UseShellExecute = true });
         }
         /// <summary>
         /// Toggles the logon task. It deletes the task when it exists, and creates it when GetTask
