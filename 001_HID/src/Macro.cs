@@ -549,7 +549,7 @@ namespace HID
 						}
 					}
 					// The entry's hex value at [1] is parsed as a byte and passed to GetKeyData.
-					// If the flags are not 0, 1, 2, 4 or 5 and the virtual key is not 243 or 244,
+					// If the flags are not 0 to 5 and the virtual key is not 243 or 244,
 					// the array from RetuenKeyboardHScanCode is kept as it is.
 					if (global::System.Convert.ToInt32(KeyboardData[2][5]) == 243 || global::System.Convert.ToInt32(KeyboardData[2][5]) == 244)
 					{
@@ -559,10 +559,10 @@ namespace HID
 					{
 						array = Macro.GetKeyData(global::System.Convert.ToByte(array[1], 16));
 					}
-					else if (global::System.Convert.ToInt32(KeyboardData[2][1]) == 1 || global::System.Convert.ToInt32(KeyboardData[2][1]) == 5)
+					else if (global::System.Convert.ToInt32(KeyboardData[2][1]) == 1 || global::System.Convert.ToInt32(KeyboardData[2][1]) == 3 || global::System.Convert.ToInt32(KeyboardData[2][1]) == 5)
 					{
-						// With flags 1 or 5, 128 is added to the parsed value before the byte
-						// conversion. For example, "1E" becomes 30 + 128 = 158. Convert.ToByte
+						// With flags 1, 3 or 5 (a release), 128 is added to the parsed value before
+						// the byte conversion. For example, "1E" becomes 30 + 128 = 158. Convert.ToByte
 						// throws OverflowException if the sum is above 255, which happens for any
 						// hex value of 0x80 or more.
 						array = Macro.GetKeyData(global::System.Convert.ToByte(global::System.Convert.ToInt32(array[1], 16) + 128));
@@ -620,9 +620,9 @@ namespace HID
 				if (global::System.Convert.ToInt32(KeyboardData[1][1]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[1][1]) || global::System.Convert.ToInt32(KeyboardData[1][2]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[1][2]) || global::System.Convert.ToInt32(KeyboardData[1][0]) != 0)
 				{
 					string[] mouseData = Macro.GetMouseData(global::System.Convert.ToInt32(KeyboardData[1][1]), global::System.Convert.ToInt32(KeyboardData[1][0]));
-					// An empty action string from GetMouseData means the event has no mapping. In
-					// that case the step is dropped, but the input is still remembered.
-					if (mouseData[1] == "")
+					// A null action from GetMouseData means the event has no mapping. In that case
+					// the step is dropped, but the input is still remembered.
+					if (mouseData[1] == null)
 					{
 						return macrox2;
 					}
