@@ -90,6 +90,8 @@ namespace Main
                 Environment.Exit(Environment.ExitCode); // 關閉APP
                 return;
             }
+            HID.Language.setProductInfo(Define.Company, Define.Product);
+            HID.Language.LoadLanguageFile();
             InitializeComponent();
 
             //初始化連結設定檔資料夾
@@ -129,8 +131,6 @@ namespace Main
 
 
             Main.Opacity = 0;
-            HID.Language.setProductInfo(Define.Company, Define.Product);
-            HID.Language.LoadLanguageFile();
         }
         #region Code-initComponent
 

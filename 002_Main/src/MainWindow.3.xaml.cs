@@ -712,9 +712,9 @@ namespace Main
             {
                 oldLanCode = Convert.ToInt32(GetRegSetting("Language"));
                 int newLanCode = GetLanguageCodeFromIndex(LanguageCom.SelectedIndex);
-                // When the language is unchanged, the text is converted from the English base
-                // instead.
-                if(oldLanCode == newLanCode)
+                // When the language is unchanged (the stored code selects the same item, e.g. 1036
+                // and 12), the text is converted from the English base instead.
+                if(GetIndexFromLanguageCode(oldLanCode) == LanguageCom.SelectedIndex)
                 {
                     oldLanCode = 1033; //English
                 }
