@@ -6,7 +6,7 @@ namespace UILib
     public partial class PulsePatternItem : UserControl
     {
         /// <summary>
-        /// Fills a horizontal gradient named PulseBar. The code-behind only loads markup.
+        /// Fills a horizontal gradient named PulseBar with the pulse preview that ShowPattern builds.
         /// </summary>
         public PulsePatternItem()
         {
@@ -15,6 +15,7 @@ namespace UILib
 
         public void ShowPattern(int Count, byte[] Data)
         {
+            PulseBar.GradientStops = Functions.PULSE_PATTERN_ITEMSET(Count, Data);
         }
     }
 }
