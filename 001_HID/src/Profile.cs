@@ -1083,6 +1083,7 @@ namespace HID
             string strPath = Environment.CurrentDirectory + @"\UpdateFirmware.exe";
             System.Diagnostics.ProcessStartInfo StartInfo = new System.Diagnostics.ProcessStartInfo();
             StartInfo.FileName = strPath;
+            StartInfo.UseShellExecute = true;
             System.Diagnostics.Process myProcess = new System.Diagnostics.Process();
             myProcess.StartInfo = StartInfo;
             myProcess.Start();

@@ -179,14 +179,8 @@ namespace Main
             SetRegSetting("Profile"+ Define.Profile + "Name", "");
             this.ResetProfileData(Define.Profile);
 
-            m_RxData[0] = 246;
-            m_RxData[1] = 255;
-            m_RxData[2] = 0;
-            m_RxData[3] = 0;
-            m_RxSpeedData[0] = 13;
             m_RxSpeedData[1] = 8;
             m_RxSpeedData[2] = 4;
-            m_RxSpeedData[3] = 8;
             this.resetLEDSettings();
 
             // The profile and LED data are reset before saving so that the defaults are what gets

@@ -145,6 +145,9 @@ namespace UILib
         //clolor depressed event
         private void colorbg_PreviewMouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
+            // The button is down now, so this takes the colour at the pointer, as a drag and the
+            // release do; a host reading Red/Green/Blue on the press gets the clicked colour.
+            colorbg_MouseMove(sender, e);
             this.Circle.Visibility = Visibility.Hidden;
         }
         //color release event
