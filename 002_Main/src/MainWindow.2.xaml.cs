@@ -519,11 +519,12 @@ namespace Main
             CUS_Key.PreviewMouseLeftButtonDown += MDelayEdit_Click;
 
             string[] Planning = Data.Split(',');
-            // Five fields appear when a field itself contained a comma. The shift keeps
-            // Planning[3] on the last field, the visual code, as in the four-field case.
+            // Five fields appear for the comma key, whose Button field is itself a comma. The
+            // shift rebuilds Button ",", Action, Kcode and VisualKcode as in the four-field case.
             if (Planning.Length == 5)
             {
-                Planning[1] = ",";
+                Planning[0] = ",";
+                Planning[1] = Planning[2];
                 Planning[2] = Planning[3];
                 Planning[3] = Planning[4];
             }

@@ -16,10 +16,12 @@ namespace Main
             if (PPS_3.IsChecked == true)
             {
                 Label name = e.Data.GetData(typeof(Label)) as Label;
-                ImageBrush picture = (ImageBrush)name.Background;
+                ImageBrush picture = name.Background as ImageBrush;
                 // A favourite is stored as "<label content>.txt" holding one line "<tag>=<image
-                // URI>". This happens only while PPS_3 is checked.
-                File.WriteAllText(Define.MYFAVORITES + name.Content.ToString() + ".txt", name.Tag.ToString() + "=" + picture.ImageSource.ToString());
+                // URI>". This happens only while PPS_3 is checked. List labels have a colour
+                // brush, so they are stored with the custom icon.
+                string image = picture != null ? picture.ImageSource.ToString() : "pack://application:,,,/Resources/Share/CUSTOM/iconforcus.png";
+                File.WriteAllText(Define.MYFAVORITES + name.Content.ToString() + ".txt", name.Tag.ToString() + "=" + image);
                 this.GetMyFaList();
             }
         }

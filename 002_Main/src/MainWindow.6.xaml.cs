@@ -325,11 +325,12 @@ namespace Main
             {
                 string[] actionCodeArray = MacroFile[i].Split(',');
 
-                // The existing note explains the 5-field case. The three lines below shift the
-                // fields into the 4-field layout, with [1] forced to ",".
+                // The comma key is saved as ",,Key down,33,188", which splits into five fields. The
+                // lines below rebuild the 4-field layout: Button ",", Action, Kcode, VisualKcode.
                 if (actionCodeArray.Length == 5)//出现5个表示含有大小写切换码且当前动作是组合码,消除大小写后与4个组合一致
                 {
-                    actionCodeArray[1] = ",";
+                    actionCodeArray[0] = ",";
+                    actionCodeArray[1] = actionCodeArray[2];
                     actionCodeArray[2] = actionCodeArray[3];
                     actionCodeArray[3] = actionCodeArray[4];
                 }
@@ -618,6 +619,19 @@ namespace Main
             else if (functionName == "Tilt Right")
             {
                 this.ProfileData[(int)Define.Profile][offset] = 8;
+            }
+            else if (functionName == "DPI UP")
+            {
+                // The DPI hotkeys are kinds 9, 10 and 11 alone, as SetButtonFunction writes them.
+                this.ProfileData[(int)Define.Profile][offset] = 9;
+            }
+            else if (functionName == "DPI DOWN")
+            {
+                this.ProfileData[(int)Define.Profile][offset] = 10;
+            }
+            else if (functionName == "DPI CYCLE")
+            {
+                this.ProfileData[(int)Define.Profile][offset] = 11;
             }
             else
             {
