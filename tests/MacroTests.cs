@@ -99,6 +99,16 @@ namespace Tests
         }
 
         [Fact]
+        public void PortugueseAcuteKey_KeepsItsOwnVirtualKey()
+        {
+            Macro.LanguageSelect((IntPtr)0x08160816);
+
+            string[] acute = Macro.RetuenKeyboardHScanCode(0, 0x1B, 0, 0);
+
+            Assert.Equal(("´", "186"), (acute[0], acute[2]));
+        }
+
+        [Fact]
         public void RecordedMouseClick_GivesDownAndUpSteps_AndARepeatGivesNone()
         {
             StartRecording(US);

@@ -183,9 +183,9 @@ namespace HID
 
             for (int i = 0; i < str.Count; i++)
             {
-                // A path goes into the config group if it has the mi_01&col03 collection, or if it
-                // matches the first vendor and product pair at all.
-                if (str[i].ToString().Contains("mi_01&col03") || (str[i].ToString().Contains("pid_" + DevieID.PIDAry[0]) && str[i].ToString().Contains("vid_" + DevieID.VIDAry[0])))
+                // A path goes into the config group if it has the mi_01&col03 collection of the
+                // first vendor and product pair.
+                if (str[i].ToString().Contains("mi_01&col03") && (str[i].ToString().Contains("pid_" + DevieID.PIDAry[0]) && str[i].ToString().Contains("vid_" + DevieID.VIDAry[0])))
                 {
                     Temp2.Add(str[i]);
                     str.RemoveAt(i);

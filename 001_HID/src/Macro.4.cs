@@ -1178,7 +1178,7 @@ namespace HID
             B2D = new string[] { "'", "2D", "219", "0C" };
             B2E = new string[] { "«", "2E", "221", "0D" };
             B2F = new string[] { "+", "2F", "187", "1A" };
-            B30 = new string[] { "´", "30", "221", "1B" };
+            B30 = new string[] { "´", "30", "186", "1B" };
             B31 = new string[] { "~", "31", "191", "2B" };
             B33 = new string[] { "Ç", "33", "192", "27" };
             B34 = new string[] { "º", "34", "222", "28" };

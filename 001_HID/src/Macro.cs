@@ -23,7 +23,7 @@ namespace HID
 
 		/// <summary>
 		/// This begins a recording session. Count becomes the number of the next step. The
-		/// stopwatch starts right away only when Count is above 1. With 0, the first recorded step
+		/// stopwatch starts right away only when Count is above 0. With 0, the first recorded step
 		/// starts it instead, and in that case the first step gets no delay.
 		/// </summary>
 		public static void StartRecord(int Count)
@@ -38,7 +38,7 @@ namespace HID
 			Macro.Time1 = 0L;
 			Macro.Time2 = 0L;
 			Macro.Watchtime.Reset();
-			if (Macro.MacroCount > 1)
+			if (Macro.MacroCount > 0)
 			{
 				Macro.Watchtime.Start();
 			}

@@ -758,6 +758,8 @@ namespace HID
             Byte[] RETURNBUFFER = new Byte[Length];
             if (DevicePath.ToString().Length > 0)//* 判斷Device 裝置名稱是否為空
             {
+                // HidD_SetFeature reads Length bytes, so the command is padded with zeros to that size.
+                Array.Resize(ref SFBuffer, (int)Length);
                 do
                 {
                     IntPtr handle = NativeMethods.CreateFile(DevicePath.ToString(), 0, NativeMethods.OPEN_EXISTING, IntPtr.Zero, NativeMethods.OPEN_EXISTING, 0xC0000000, IntPtr.Zero);
@@ -793,6 +795,7 @@ namespace HID
 
             if (DevicePath.ToString().Length > 0)//* 判斷Device 裝置名稱是否為空
             {
+                Array.Resize(ref SFBuffer, (int)Length);
                 IntPtr handle = NativeMethods.CreateFile(
                     DevicePath.ToString(), 0,
                     NativeMethods.OPEN_EXISTING,
@@ -874,6 +877,8 @@ namespace HID
                 int i1stFirmwareVerValue = -1;
                 int i2ndFirmwareVerValue = -1;
                 int iTryResetSetFeatureValue = 0;
+                Byte[] VerCommand = new Byte[] { 0x0C, 0xc4, 0x08, 0, 0 };
+                Array.Resize(ref VerCommand, 2053);
                 do
                 {
                     i++;//* 每調整一次值就加1
@@ -881,13 +886,13 @@ namespace HID
                     // between transfers.
                     Functions.DelayTime(15);//* 外部自定義延時函式
                     IntPtr handle = NativeMethods.CreateFile(HIDDevicePath.ToString(), 0, NativeMethods.OPEN_EXISTING, IntPtr.Zero, NativeMethods.OPEN_EXISTING, 0xC0000000, IntPtr.Zero);
-                    result = NativeMethods.HidD_SetFeature(handle, new Byte[] { 0x0C, 0xc4, 0x08, 0, 0 }, 2053);//* 外部呼叫- Set Feature
+                    result = NativeMethods.HidD_SetFeature(handle, VerCommand, 2053);//* 外部呼叫- Set Feature
                     CloseHandle(handle);//* 關閉目前HID-Mounse裝置位置
                     Functions.DelayTime(15);//* 外部自定義延時函式
                     GetFirmwareVerValue = GetFeature(0x0C, HIDDevicePath, 2053);
                     // Before the fifth attempt, a reply without 0xB0 skips straight to the loop
                     // test with the attempt counter unchanged.
-                    if (i != 5 && GetFirmwareVerValue[1] != 0xB0)
+                    if (i < 5 && GetFirmwareVerValue[1] != 0xB0)
                     {
                         continue;
                     }
@@ -897,7 +902,7 @@ namespace HID
                         {
                             i1stFirmwareVerValue = (Byte)GetFirmwareVerValue[4];
                         }
-                        if (i1stFirmwareVerValue != -1 && i2ndFirmwareVerValue == -1)
+                        else if (i1stFirmwareVerValue != -1 && i2ndFirmwareVerValue == -1)
                         {
                             i2ndFirmwareVerValue = (Byte)GetFirmwareVerValue[4];
                         }
@@ -906,7 +911,7 @@ namespace HID
                             if (i1stFirmwareVerValue != i2ndFirmwareVerValue)
                             {
                                 i1stFirmwareVerValue = -1;
-                                i1stFirmwareVerValue = -1;
+                                i2ndFirmwareVerValue = -1;
                                 // Set to -1 so that the increment below brings it back to 0 and
                                 // the loop keeps going after a mismatch.
                                 iTryResetSetFeatureValue = -1;
@@ -1084,7 +1089,7 @@ namespace HID
             System.Diagnostics.ProcessStartInfo StartInfo = new System.Diagnostics.ProcessStartInfo();
             StartInfo.FileName = strPath;
             StartInfo.UseShellExecute = true;
-            System.Diagnostics.Process myProcess = new System.Diagnostics.Process();
+            using System.Diagnostics.Process myProcess = new System.Diagnostics.Process();
             myProcess.StartInfo = StartInfo;
             myProcess.Start();
             myProcess.WaitForExit();//This will wait the process to exit
@@ -1112,8 +1117,7 @@ namespace HID
         /// </summary>
         public static bool writeLinkProgram(int nProfile, string[] ProgramInfo, string Model, string company)
         {
-            Microsoft.Win32.RegistryKey profiles;
-            profiles = openModel(Model, company);
+            using Microsoft.Win32.RegistryKey profiles = openModel(Model, company);
 
             string regKey = "Profile" + nProfile.ToString() + "App";
             profiles.SetValue(regKey, ProgramInfo[0]);
@@ -1127,10 +1131,7 @@ namespace HID
         /// </summary>
         internal static Microsoft.Win32.RegistryKey openModel(string Model, string company)
         {
-            Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey(company);
-
-            Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(company, true).CreateSubKey(Model);
-            return Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(company, true).OpenSubKey(Model, true);
+            return Microsoft.Win32.Registry.CurrentUser.CreateSubKey(@"Software\" + company + @"\" + Model, true);
         }
 
         /// <summary>
@@ -1141,9 +1142,7 @@ namespace HID
         /// </summary>
         public static string[] GetLinkProfileData(string AppName, bool ForceReturn, string Model, string company)
         {
-            Microsoft.Win32.RegistryKey profiles;
-
-            profiles = openModel(Model, company);
+            using Microsoft.Win32.RegistryKey profiles = openModel(Model, company);
 
             string[] profilesdata = { "", "", "", "", "", "", "", "", "", "", "", "", "", "", "" };
 

@@ -169,7 +169,7 @@ namespace HID
         internal static string[] B86 = { "Keyboard Equal Sign", "86" };
         internal static string[] B87 = { "Keyboard Int'l 1", "87" };
         internal static string[] B88 = { "Keyboard Intl'2", "88" };
-        internal static string[] B89 = { "Keyboard Int'l 2", "89" };
+        internal static string[] B89 = { "Keyboard Int'l 3", "89" };
         internal static string[] B8A = { "Keyboard Int'l 4", "8A" };
         internal static string[] B8B = { "Keyboard Int'l 5", "8B" };
         internal static string[] B8C = { "Keyboard Int'l 6", "8C" };
@@ -573,13 +573,10 @@ namespace HID
 
         internal static RegistryKey OpenProductRegistry()
         {
-            // CreateSubKey opens the key if it already exists, so these two calls only make sure
-            // each level exists. The final OpenSubKey then cannot return null for lack of the key.
-            // Company and Product are used here, so setProductInfo must be called before the first
-            // registry access to take effect.
-            Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey(Language.Company);
-            Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Language.Company, true).CreateSubKey(Language.Product);
-            return Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Language.Company, true).OpenSubKey(Language.Product, true);
+            // CreateSubKey opens the key if it already exists and creates each missing level, so
+            // it cannot return null for lack of the key. Company and Product are used here, so
+            // setProductInfo must be called before the first registry access to take effect.
+            return Registry.CurrentUser.CreateSubKey(@"Software\" + Language.Company + @"\" + Language.Product, true);
 
         }
 
@@ -1037,8 +1034,11 @@ namespace HID
             MenuItem TmpMenuItem;
             for (int i = 0; Control.Items.Count > i; i++)
             {
-                // Each child must be a MenuItem; a separator or other item type makes the cast
-                // throw.
+                // A separator or other item type has no header and is passed over.
+                if (!(Control.Items[i] is MenuItem))
+                {
+                    continue;
+                }
                 TmpMenuItem = (MenuItem)Control.Items[i];
                 SetMenuItemText(TmpMenuItem, Lan);
 
@@ -1046,7 +1046,10 @@ namespace HID
                 {
                     for (int j = 0; j < TmpMenuItem.Items.Count; j++)
                     {
-                        SetMenuItemText((MenuItem)TmpMenuItem.Items[j], Lan);
+                        if (TmpMenuItem.Items[j] is MenuItem)
+                        {
+                            SetMenuItemText((MenuItem)TmpMenuItem.Items[j], Lan);
+                        }
                     }
                 }
             }
@@ -1054,8 +1057,8 @@ namespace HID
 
         public static void SetMenuItemTextEX(MenuItem Control, int Lan)
         {
-            // Same rules as SetMenuItemText: Header must be non-null and every child must be a
-            // MenuItem.
+            // Same rules as SetMenuItemText: Header must be non-null, and an item that is not a
+            // MenuItem is passed over.
             if (Control.Header.ToString() != "")
             {
                 Control.Header = Language.PathTextUIEX(Control.Header.ToString(), Lan);
@@ -1063,6 +1066,10 @@ namespace HID
             MenuItem TmpMenuItem;
             for (int i = 0; Control.Items.Count > i; i++)
             {
+                if (!(Control.Items[i] is MenuItem))
+                {
+                    continue;
+                }
                 TmpMenuItem = (MenuItem)Control.Items[i];
                 SetMenuItemTextEX(TmpMenuItem, Lan);
 
@@ -1070,7 +1077,10 @@ namespace HID
                 {
                     for (int j = 0; j < TmpMenuItem.Items.Count; j++)
                     {
-                        SetMenuItemTextEX((MenuItem)TmpMenuItem.Items[j], Lan);
+                        if (TmpMenuItem.Items[j] is MenuItem)
+                        {
+                            SetMenuItemTextEX((MenuItem)TmpMenuItem.Items[j], Lan);
+                        }
                     }
                 }
             }
