@@ -32,6 +32,7 @@ namespace Main
             if (string.IsNullOrEmpty(imagepath))
             {
                 this.DPICYCLE.Source = null;
+                return;
             }
 
             // The DPI-cycle, DPI-up and DPI-down choices are kept distinct: a clash resets the
@@ -54,6 +55,7 @@ namespace Main
             if (string.IsNullOrEmpty(imagepath))
             {
                 this.DPIUP.Source = null;
+                return;
             }
 
             if (this.DPIDOWN_C.SelectedIndex == this.DPIUP_C.SelectedIndex)
@@ -73,6 +75,7 @@ namespace Main
             if (string.IsNullOrEmpty(imagepath))
             {
                 this.DPIDOWN.Source = null;
+                return;
             }
 
             if (this.DPIDOWN_C.SelectedIndex == this.DPIUP_C.SelectedIndex)
@@ -330,16 +333,17 @@ namespace Main
             }
             for (int i = 0; i < 999; i++)
             {
-                for (int j = 0; j < myprofiles.Length; j++)
+                for (int j = 0; j < Math.Max(myprofiles.Length, 1); j++)
                 {
                     string Test = ProfileName + String.Format("{0:000}", i);
-                    if(myprofiles[j] == Test)
+                    if(j < myprofiles.Length && myprofiles[j] == Test)
                     {
                         // The name is taken, so move on to the next number. A file is written only
-                        // once j reaches the last entry without a match.
+                        // once j reaches the last entry without a match, or at once when there is
+                        // no profile yet.
                         break;
                     }
-                    if (j == myprofiles.Length-1)
+                    if (j >= myprofiles.Length-1)
                     {
                         File.WriteAllBytes(Define.MYPROFILES + Test + ".P", Properties.Resources.ProfileDefault);
                         File.WriteAllLines(Define.MYPROFILES + Test + ".L", new string[4]);
@@ -730,6 +734,7 @@ namespace Main
                         if (btn.Content.ToString().Contains("ms"))
                         {
                             this.CUS_PANEL.Children.RemoveAt(i);
+                            i--;
                         }
                     }
                 }
@@ -927,6 +932,10 @@ namespace Main
             m_LEDParms[m_nSelLed][1] = nr;
             m_LEDParms[m_nSelLed][2] = ng;
             m_LEDParms[m_nSelLed][3] = nb;
+            // A nested pass has attached them already, so they are detached first to stay single.
+            this.PULSE_R.TextChanged -= new System.Windows.Controls.TextChangedEventHandler(PULSE_R_TextChanged);
+            this.PULSE_G.TextChanged -= new System.Windows.Controls.TextChangedEventHandler(PULSE_G_TextChanged);
+            this.PULSE_B.TextChanged -= new System.Windows.Controls.TextChangedEventHandler(PULSE_B_TextChanged);
             this.PULSE_R.TextChanged += new System.Windows.Controls.TextChangedEventHandler(PULSE_R_TextChanged);
             this.PULSE_G.TextChanged += new System.Windows.Controls.TextChangedEventHandler(PULSE_G_TextChanged);
             this.PULSE_B.TextChanged += new System.Windows.Controls.TextChangedEventHandler(PULSE_B_TextChanged);

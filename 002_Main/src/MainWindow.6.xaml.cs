@@ -48,23 +48,21 @@ namespace Main
 
             try
             {
-                // Keeps digits only. If nothing is left, the box shows "0" and returns before
-                // m_LEDParms is written.
+                // Keeps digits only. If nothing is left, or the number is above 255, the box
+                // shows "0" and returns before m_LEDParms is written.
                 textBox.Text = new System.Text.RegularExpressions.Regex("[^0-9]").Replace(textBox.Text, "");
                 if (textBox.Text == "")
                 {
                     textBox.Text = "0";
                     return;
                 }
+                this.m_LEDParms[m_nSelLed][colorPos] = Convert.ToByte(textBox.Text);
             }
             catch (Exception)
             {
                 textBox.Text = "0";
                 return;
             }
-
-            // Only digits reach here. Convert.ToByte accepts 0–255.
-            this.m_LEDParms[m_nSelLed][colorPos] = Convert.ToByte(textBox.Text);
         }
 
         /// <summary>
@@ -336,6 +334,11 @@ namespace Main
                 }
                 if (actionCodeArray[0] == "Delay")
                 {
+                    // A delay that would pass the 2000 code bytes is left out.
+                    if (wRealCodeLen > 1997)
+                    {
+                        break;
+                    }
                     // "Delay,120ms" becomes 01 78 00: an opcode, then the delay as 16-bit
                     // little-endian. Only the low 16 bits of the delay are kept.
                     int delayms = Convert.ToInt32(actionCodeArray[1].Replace("ms", ""));
@@ -358,8 +361,6 @@ namespace Main
                     wRealCodeLen += 1;
                 }
 
-                // The check runs after each action, so a final delay can leave the count at 2001
-                // or 2002.
                 if (wRealCodeLen >= 2000)//Macro最大2000bytes
                 {
                     break;

@@ -357,7 +357,7 @@ namespace Main
                             int nData = 0x40;
                             IcGM.readMemoryByte(0x10, ref nData);
                             nData &= 0xf0;
-                            if ((nData < 0x10) || (nData > 0x04))
+                            if ((nData < 0x10) || (nData > 0x40))
                             {
                                 nData = 0x40;
                             }
@@ -425,16 +425,14 @@ namespace Main
 
         /// <summary>
         /// Creates Software\Company\Product under the current user if missing, then stores the
-        /// value. A null key from OpenSubKey raises NullReferenceException, a SystemException, so
-        /// it also returns false.
+        /// value. A registry error is a SystemException, so it returns false.
         /// </summary>
         bool SetRegSetting(string Key, string Value)
         {
             try
             {
-                Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey(Define.Company);
-                Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).CreateSubKey(Define.Product);
-                Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).OpenSubKey(Define.Product, true).SetValue(Key, Value);
+                using RegistryKey ProductKey = Registry.CurrentUser.CreateSubKey(@"Software\" + Define.Company + @"\" + Define.Product, true);
+                ProductKey.SetValue(Key, Value);
             }
             catch (System.SystemException)
             {
@@ -452,9 +450,8 @@ namespace Main
             string Value = "";
             try
             {
-                Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey(Define.Company);
-                Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).CreateSubKey(Define.Product);
-                Value = Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).OpenSubKey(Define.Product, true).GetValue(Key).ToString();
+                using RegistryKey ProductKey = Registry.CurrentUser.CreateSubKey(@"Software\" + Define.Company + @"\" + Define.Product, true);
+                Value = ProductKey.GetValue(Key).ToString();
             }
             catch (System.SystemException)
             {

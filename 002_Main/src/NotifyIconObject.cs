@@ -35,6 +35,11 @@ namespace Main
         }
         internal static void ShowBalloonTip(String TipText)
         {
+            // The tray menu's OSD item turns these tips off.
+            if (!isOSDEnabled())
+            {
+                return;
+            }
 
             // Hiding and re-showing the icon applies the new text and leaves the icon visible,
             // which ShowBalloonTip needs in order to display anything.
@@ -76,7 +81,7 @@ namespace Main
             // Sizes are divided by the DPI factor, e.g. at 150% scaling 150x22 becomes 100x14.
             SystemIcoMenu.Size = new Size((int)(150 / Scalem.M11), (int)(22 / Scalem.M22));
 
-            SystemIcoMenu.Items.AddRange(new ToolStripItem[] { Center, Exit });
+            SystemIcoMenu.Items.AddRange(new ToolStripItem[] { Center, OSD, Exit });
             SystemIcoMenu.BackColor = Color.White;
 
             Exit.Text = Language.LanguageArray[0][157];
@@ -100,6 +105,8 @@ namespace Main
             OSD.Size = new Size((int)(150 / Scalem.M11), (int)(22 / Scalem.M22));
             OSD.TextAlign = ContentAlignment.MiddleLeft; //設置文字上下左右。
             OSD.ForeColor = Color.Black; // 字体颜色
+            // A second start would wire the toggle twice, and one click would then undo itself.
+            OSD.Click -= new EventHandler(OSD_Click);
             OSD.Click += new EventHandler(OSD_Click);
 
             Center.Text = Language.LanguageArray[0][156];
@@ -117,6 +124,7 @@ namespace Main
             if (notifyIcon != null)
             {
                 notifyIcon.Visible = false;
+                notifyIcon.Dispose();
                 notifyIcon = null;
             }
         }
@@ -193,20 +201,19 @@ namespace Main
         /// </summary>
         public static RegistryKey openGamingMouseRegistry()
         {
-            Registry.CurrentUser.OpenSubKey("Software", true).CreateSubKey(Define.Company);
-            Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).CreateSubKey(DeviceName);
-            return Registry.CurrentUser.OpenSubKey("Software", true).OpenSubKey(Define.Company, true).OpenSubKey(DeviceName, true);
+            return Registry.CurrentUser.CreateSubKey(@"Software\" + Define.Company + @"\" + DeviceName, true);
 
         }
         public static bool isOSDEnabled()
         {
-            RegistryKey SoftwareKey = openGamingMouseRegistry();
+            using RegistryKey SoftwareKey = openGamingMouseRegistry();
             // The value is stored as the string "TRUE" or "FALSE". The comparison is
             // case-sensitive, so anything other than "TRUE" counts as disabled.
             Object Return = SoftwareKey.GetValue("OSD");
             if (Return == null)
             {
                 SoftwareKey.SetValue("OSD", "TRUE");
+                return true;
             }
             else
             {
@@ -219,7 +226,7 @@ namespace Main
         }
         static void OSD_Click(object sender, EventArgs e)
         {
-            RegistryKey SoftwareKey = openGamingMouseRegistry();
+            using RegistryKey SoftwareKey = openGamingMouseRegistry();
             // A missing value is written as "TRUE" first, so the first click stores "FALSE".
             if (SoftwareKey.GetValue("OSD") == null)
             {
