@@ -29,6 +29,8 @@ namespace UILib
         private double G1 = 255;
         private double B1 = 255;
         private Point posXY = new Point();
+        [System.Runtime.InteropServices.DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         //需要滑条实例化需要用此函数实现
         public ColorControl()
         {
@@ -78,10 +80,10 @@ namespace UILib
         public Point ColorPosition
         {
             get { return this.posXY; }
-            // Only moves the marker circle; posXY is not updated, so the getter still returns the
-            // last clicked point.
+            // Moves the marker circle and stores the point, so the getter returns it.
             set 
             {
+                this.posXY = value;
                 this.Circle.Margin = new Thickness(value.X-10, value.Y-10, -10, -10);
             }
         }
@@ -116,13 +118,15 @@ namespace UILib
             }
             //让color控件跟随滑条颜色变化
             ImageBrush image = new ImageBrush();
-            image.ImageSource = Imaging.CreateBitmapSourceFromHBitmap(ColorBitmap1.GetHbitmap(),
+            IntPtr hBitmap = ColorBitmap1.GetHbitmap();
+            image.ImageSource = Imaging.CreateBitmapSourceFromHBitmap(hBitmap,
          IntPtr.Zero,
          Int32Rect.Empty,
          BitmapSizeOptions.FromEmptyOptions());
             this.colorbg.Background = image;
-            // The HBITMAP from GetHbitmap is never released here, so each slider change leaves a
-            // GDI handle behind.
+            // The BitmapSource holds its own copy, so the HBITMAP from GetHbitmap is released here
+            // and no GDI handle is left behind.
+            DeleteObject(hBitmap);
             image = null;
             // Red/Green/Blue become the unshaded hue at the slider position, not a pixel of the
             // field.
@@ -236,6 +240,7 @@ namespace UILib
                     {
                         flag = true;
                         index = h1;
+                        ColorPosition = new Point(152, i);
                         break;
                     }
                     for (int j = 152; j > 0; j--)
@@ -247,6 +252,7 @@ namespace UILib
                         {
                             flag = true;
                             index = h1;
+                            ColorPosition = new Point(j, i);
                             break ;
                         }
                     }
@@ -254,8 +260,9 @@ namespace UILib
                 }
             }
             // Assigning the slider repaints the field and overwrites Red/Green/Blue with the
-            // matched hue; the marker position is not moved.
+            // matched hue, so the requested color is set again; the marker was moved to the match.
             if (flag&&slider.Value!=index) slider.Value = index;
+            R = RR; G = RG; B = RB;
         }
     }
 }

@@ -10,7 +10,11 @@ namespace UILib
         private int YValue;
         private int XValue;
         private double Min;
-        private double Max;
+        /// <summary>
+        /// Starts at 10, the Slider default Maximum, so the label margin stays finite before
+        /// SliderMax is set.
+        /// </summary>
+        private double Max = 10;
         /// <summary>
         /// Label texts default to "0", the same as the markup content.
         /// </summary>

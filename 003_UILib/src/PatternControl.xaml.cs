@@ -301,8 +301,8 @@ namespace UILib
                 }
             }
             // Margins use integer division over a 392-pixel span. For example, C 4 gives 392/3 =
-            // 130, so the points sit at 0, 130 and 260. The last point uses 392/C*C, which gives
-            // 392 for C 2, 4, 7 and 8, but 390 for C 3 and 10 (130*3 and 39*10) and 385 for C 5.
+            // 130, so the points sit at 0, 130 and 260. The last point sits at 392, the right end;
+            // 392/C*C gives that only for C 2, 4, 7 and 8, so the other counts use 392 directly.
             switch (C)
             {
                 // This case is unreachable from this method, because C equal to 1 was already
@@ -324,7 +324,7 @@ namespace UILib
                     {
                         _1.Margin = new Thickness(0, 16, 0, 0);
                         _2.Margin = new Thickness(392 / (C - 1), 16, 0, 0);
-                        _3.Margin = new Thickness(392/(C)*(C), 16, 0, 0);
+                        _3.Margin = new Thickness(392, 16, 0, 0);
                         setPointHidden(false, false, false, true, true, true, true, true, true, true);
                     } break;
                 case 4:
@@ -341,7 +341,7 @@ namespace UILib
                         _2.Margin = new Thickness(392 / (C - 1), 16, 0, 0);
                         _3.Margin = new Thickness(392 / (C - 1) * 2, 16, 0, 0);
                         _4.Margin = new Thickness(392 / (C - 1) * 3, 16, 0, 0);
-                        _5.Margin = new Thickness(392/(C)*(C), 16, 0, 0);
+                        _5.Margin = new Thickness(392, 16, 0, 0);
                         setPointHidden(false, false, false, false, false, true, true, true, true, true);
                     } break;
                 case 6:
@@ -351,7 +351,7 @@ namespace UILib
                         _3.Margin = new Thickness(392 / (C - 1) * 2, 16, 0, 0);
                         _4.Margin = new Thickness(392 / (C - 1) * 3, 16, 0, 0);
                         _5.Margin = new Thickness(392 / (C - 1) * 4, 16, 0, 0);
-                        _6.Margin = new Thickness(392/(C)*(C), 16, 0, 0);
+                        _6.Margin = new Thickness(392, 16, 0, 0);
                         setPointHidden(false, false, false, false, false, false, true, true, true, true);
                     } break;
                 case 7:
@@ -387,7 +387,7 @@ namespace UILib
                         _6.Margin = new Thickness(392 / (C - 1) * 5, 16, 0, 0);
                         _7.Margin = new Thickness(392 / (C - 1) * 6, 16, 0, 0);
                         _8.Margin = new Thickness(392 / (C - 1) * 7, 16, 0, 0);
-                        _9.Margin = new Thickness(392/(C)*(C), 16, 0, 0);
+                        _9.Margin = new Thickness(392, 16, 0, 0);
                         setPointHidden(false, false, false, false, false, false, false, false, false, true);
                     } break;
                 case 10:
@@ -402,9 +402,8 @@ namespace UILib
                         _7.Margin = new Thickness(392 / (C - 1) * 6, 16, 0, 0);
                         _8.Margin = new Thickness(392 / (C - 1) * 7, 16, 0, 0);
                         _9.Margin = new Thickness(392 / (C - 1) * 8, 16, 0, 0);
-                        _10.Margin = new Thickness(392 / (C) * (C), 16, 0, 0);
-                        // Point 10 is placed at 390 here, two pixels left of where the XAML puts
-                        // it (392).
+                        _10.Margin = new Thickness(392, 16, 0, 0);
+                        // Point 10 is placed at 392 here, where the XAML puts it.
                         setPointHidden(false, false, false, false, false, false, false, false, false, false);
                     } break;
 
