@@ -567,7 +567,8 @@ namespace HID
         {
             // The value is written as a string. LanguageReturn reads it with "as string", so a
             // value stored in any other registry type would be taken as missing.
-            Language.OpenProductRegistry().SetValue("Language", languageCode.ToString());
+            using RegistryKey AppKey = Language.OpenProductRegistry();
+            AppKey.SetValue("Language", languageCode.ToString());
             Lan = languageCode;
         }
 
@@ -1093,7 +1094,7 @@ namespace HID
         /// </summary>
         internal static int LanguageReturn()
         {
-            RegistryKey AppKey = Language.OpenProductRegistry();
+            using RegistryKey AppKey = Language.OpenProductRegistry();
             // A missing or empty value means no choice has been saved yet. The system default
             // language is used and saved, so later starts read it from the registry.
             if (string.IsNullOrEmpty(AppKey.GetValue("Language") as string))
