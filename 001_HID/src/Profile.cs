@@ -877,17 +877,13 @@ namespace HID
                 int i1stFirmwareVerValue = -1;
                 int i2ndFirmwareVerValue = -1;
                 int iTryResetSetFeatureValue = 0;
-                Byte[] VerCommand = new Byte[] { 0x0C, 0xc4, 0x08, 0, 0 };
-                Array.Resize(ref VerCommand, 2053);
                 do
                 {
                     i++;//* 每調整一次值就加1
                     // The 15 ms pauses before the write and before the read give the device time
                     // between transfers.
                     Functions.DelayTime(15);//* 外部自定義延時函式
-                    IntPtr handle = NativeMethods.CreateFile(HIDDevicePath.ToString(), 0, NativeMethods.OPEN_EXISTING, IntPtr.Zero, NativeMethods.OPEN_EXISTING, 0xC0000000, IntPtr.Zero);
-                    result = NativeMethods.HidD_SetFeature(handle, VerCommand, 2053);//* 外部呼叫- Set Feature
-                    CloseHandle(handle);//* 關閉目前HID-Mounse裝置位置
+                    result = SetFeature(new Byte[] { 0x0C, 0xc4, 0x08, 0, 0 }, HIDDevicePath, 2053);//* 外部呼叫- Set Feature
                     Functions.DelayTime(15);//* 外部自定義延時函式
                     GetFirmwareVerValue = GetFeature(0x0C, HIDDevicePath, 2053);
                     // Before the fifth attempt, a reply without 0xB0 skips straight to the loop

@@ -431,7 +431,7 @@ namespace Main
         {
             try
             {
-                using RegistryKey ProductKey = Registry.CurrentUser.CreateSubKey(@"Software\" + Define.Company + @"\" + Define.Product, true);
+                using RegistryKey ProductKey = NotifyIconObject.openGamingMouseRegistry();
                 ProductKey.SetValue(Key, Value);
             }
             catch (System.SystemException)
@@ -450,7 +450,7 @@ namespace Main
             string Value = "";
             try
             {
-                using RegistryKey ProductKey = Registry.CurrentUser.CreateSubKey(@"Software\" + Define.Company + @"\" + Define.Product, true);
+                using RegistryKey ProductKey = NotifyIconObject.openGamingMouseRegistry();
                 Value = ProductKey.GetValue(Key).ToString();
             }
             catch (System.SystemException)
