@@ -18,7 +18,7 @@ namespace UILib
         /// Shade field backing the label, 153x151 to match the label size; columns 1..152 and rows
         /// 0..150 are painted, so column 0 stays unset.
         /// </summary>
-        System.Drawing.Bitmap ColorBitmap1 = new System.Drawing.Bitmap(153, 151);
+        System.Drawing.Bitmap ColorBitmap = new System.Drawing.Bitmap(153, 151);
         private byte R, G, B;
         /// <summary>
         /// Three bytes per color-bar column, 151 columns for slider values 0..150; a colorbar wider
@@ -113,12 +113,12 @@ namespace UILib
                     R2+= ((255 - R2) / 152);
                     G2 += ((255 - G2) / 152);
                     B2 += ((255 - B2) / 152);
-                    ColorBitmap1.SetPixel(j, i, System.Drawing.Color.FromArgb((int)R2, (int)G2, (int)B2));
+                    ColorBitmap.SetPixel(j, i, System.Drawing.Color.FromArgb((int)R2, (int)G2, (int)B2));
                 }
             }
             //让color控件跟随滑条颜色变化
             ImageBrush image = new ImageBrush();
-            IntPtr hBitmap = ColorBitmap1.GetHbitmap();
+            IntPtr hBitmap = ColorBitmap.GetHbitmap();
             image.ImageSource = Imaging.CreateBitmapSourceFromHBitmap(hBitmap,
          IntPtr.Zero,
          Int32Rect.Empty,
@@ -139,11 +139,10 @@ namespace UILib
         {
             if (e.LeftButton == MouseButtonState.Pressed)
             {
-                Point XY = new Point();
-                XY=cursorPositionAdjust();
-                this.Red = ColorBitmap1.GetPixel((int)XY.X, (int)XY.Y).R;
-                this.Green = ColorBitmap1.GetPixel((int)XY.X, (int)XY.Y).G;
-                this.Blue = ColorBitmap1.GetPixel((int)XY.X, (int)XY.Y).B;
+                Point XY = cursorPositionAdjust();
+                this.Red = ColorBitmap.GetPixel((int)XY.X, (int)XY.Y).R;
+                this.Green = ColorBitmap.GetPixel((int)XY.X, (int)XY.Y).G;
+                this.Blue = ColorBitmap.GetPixel((int)XY.X, (int)XY.Y).B;
             }
         }
         //clolor depressed event
@@ -157,19 +156,17 @@ namespace UILib
         //color release event
         private void colorbg_PreviewMouseLeftButtonUp(object sender, MouseButtonEventArgs e)
         {
-            Point XY = new Point();
-            XY = cursorPositionAdjust();
-            this.Red = ColorBitmap1.GetPixel((int)XY.X, (int)XY.Y).R;
-            this.Green = ColorBitmap1.GetPixel((int)XY.X, (int)XY.Y).G;
-            this.Blue = ColorBitmap1.GetPixel((int)XY.X, (int)XY.Y).B;
+            Point XY = cursorPositionAdjust();
+            this.Red = ColorBitmap.GetPixel((int)XY.X, (int)XY.Y).R;
+            this.Green = ColorBitmap.GetPixel((int)XY.X, (int)XY.Y).G;
+            this.Blue = ColorBitmap.GetPixel((int)XY.X, (int)XY.Y).B;
             this.Circle.Visibility = Visibility.Visible;
             this.posXY = XY;
         }
         //cursor position adjust to color control bitmap lengh
         private Point cursorPositionAdjust()
         {
-            Point XY = new Point();
-            XY = Mouse.GetPosition(this.colorbg);
+            Point XY = Mouse.GetPosition(this.colorbg);
             // Clamps to the painted area: X 1..152, Y 0..150, so GetPixel never reads unset column
             // 0 or leaves the bitmap.
             if (XY.X < 1) XY.X = 1;
@@ -220,26 +217,26 @@ namespace UILib
             // when no match is found.
             R = RR; G = RG; B = RB;
             int index = 0;
-            bool flag = false;
+            bool found = false;
             //find whole rgb bitmap
-            for (int h1 = 0; h1 < this.slider.Maximum + 1; h1++)
+            for (int hue = 0; hue < this.slider.Maximum + 1; hue++)
             {
-                double R = colorarray[h1 * 3];
-                double G = colorarray[h1 * 3 + 1];
-                double B = colorarray[h1 * 3 + 2];
+                double R = colorarray[hue * 3];
+                double G = colorarray[hue * 3 + 1];
+                double B = colorarray[hue * 3 + 2];
                 for (int i = 0; i < 151; i++)
                 {
                     // Once found, the remaining rows of every hue are skipped, since break leaves
                     // only the innermost loop.
-                    if (!flag)
+                    if (!found)
                     {
                     R1 = R * ((150 - i) / 150.0);
                     G1 = G * ((150 - i) / 150.0);
                     B1 = B * ((150 - i) / 150.0);
                     if ((int)R1 == RR && (int)G1 == RG && (int)B1 == RB)
                     {
-                        flag = true;
-                        index = h1;
+                        found = true;
+                        index = hue;
                         ColorPosition = new Point(152, i);
                         break;
                     }
@@ -250,8 +247,8 @@ namespace UILib
                         B1 += ((255 - B1) / 152);
                         if ((int)R1 == RR && (int)G1 == RG && (int)B1 == RB)
                         {
-                            flag = true;
-                            index = h1;
+                            found = true;
+                            index = hue;
                             ColorPosition = new Point(j, i);
                             break ;
                         }
@@ -261,7 +258,7 @@ namespace UILib
             }
             // Assigning the slider repaints the field and overwrites Red/Green/Blue with the
             // matched hue, so the requested color is set again; the marker was moved to the match.
-            if (flag&&slider.Value!=index) slider.Value = index;
+            if (found&&slider.Value!=index) slider.Value = index;
             R = RR; G = RG; B = RB;
         }
     }

@@ -165,38 +165,38 @@ namespace UILib
         /// </summary>
         private void Slider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            Slider obj = (Slider)sender;
+            Slider slider = (Slider)sender;
 
             // Truncating the value raises ValueChanged again. The second pass finds a whole
             // number, so the value does not change again.
-            obj.Value = (int)obj.Value;
+            slider.Value = (int)slider.Value;
 
-            if (obj.Name == "XY")
+            if (slider.Name == "XY")
             {
                 // Moves the label along the slider track. For example, Max 10 and value 5 give a
                 // left margin of 33 + 27.6 * 5 = 171.
-                XYL.Margin = new Thickness(33 + (276 / Max) * obj.Value, 3, 0, 0);
+                XYL.Margin = new Thickness(33 + (276 / Max) * slider.Value, 3, 0, 0);
                 // The shown value is the min label times the slider step. For example, min label
                 // "100" and step 5 show 500. A non-numeric label makes Convert.ToInt32 throw.
-                XYL.Content = Convert.ToInt32(SliderMinL) * obj.Value;
+                XYL.Content = Convert.ToInt32(SliderMinL) * slider.Value;
                 // The combined slider sets X and Y too, so those getters match XY.
-                XYValue = (int)obj.Value;
-                XValue = (int)obj.Value;
-                YValue = (int)obj.Value;
+                XYValue = (int)slider.Value;
+                XValue = (int)slider.Value;
+                YValue = (int)slider.Value;
             }
-            else if (obj.Name == "X")
+            else if (slider.Name == "X")
             {
-                XL.Margin = new Thickness(33 + (276 / Max) * obj.Value, 3, 0, 0);
-                XL.Content = Convert.ToInt32(SliderMinL) * obj.Value;
+                XL.Margin = new Thickness(33 + (276 / Max) * slider.Value, 3, 0, 0);
+                XL.Content = Convert.ToInt32(SliderMinL) * slider.Value;
 
-                XValue = (int)obj.Value;
+                XValue = (int)slider.Value;
             }
-            else if (obj.Name == "Y")
+            else if (slider.Name == "Y")
             {
-                YL.Margin = new Thickness(33 + (276 / Max) * obj.Value, 33, 0, 0);
-                YL.Content = Convert.ToInt32(SliderMinL) * obj.Value;
+                YL.Margin = new Thickness(33 + (276 / Max) * slider.Value, 33, 0, 0);
+                YL.Content = Convert.ToInt32(SliderMinL) * slider.Value;
 
-                YValue = (int)obj.Value;
+                YValue = (int)slider.Value;
             }
 
             // OnValueChanged is null when there are no subscribers. That exception, and any thrown

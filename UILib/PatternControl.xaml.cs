@@ -415,7 +415,7 @@ namespace UILib
                 P = 10;
             else if (C < 1)
                 P = 1;
-            else P = (byte)C;
+            else P = C;
             // P is passed as the colour count, so Data must cover P points. After the adjustment
             // to C, that means at least 6 bytes even when 1 point was requested.
             ShowPattern(P, Data);
