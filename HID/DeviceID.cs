@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 
 namespace HID
 {
-    public class DevieID
+    public class DeviceID
     {
         /// <summary>
         /// Looks up the raw-input device's name and returns the first PIDAry entry that appears in

@@ -285,7 +285,7 @@ namespace HID
         /// <param name="Code2">Hardware Scan Code 0~3</param>
         /// <param name="Code3">255 or 257 special Key for zh-tw or ja-jp</param>
         /// <returns>Hardware Scan Code</returns>
-        internal static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int Code1, int Code2, int Code3)
+        internal static string[] ReturnKeyboardHScanCode(int VirtualKeyCode, int Code1, int Code2, int Code3)
         {
             // Each result is a two-element string array from Language. Unmapped keys fall through
             // to an array of two nulls. Code2 picks the left or right or extended variant of
@@ -733,7 +733,7 @@ namespace HID
                 
                 if (NumOfProfileID >= ActivedProfileID)
                 {
-                    return (byte)0;
+                    return 0;
                 }
                 return (Byte)NumOfProfileID;
             }
@@ -892,15 +892,15 @@ namespace HID
                     {
                         continue;
                     }
-                    if (((Byte)GetFirmwareVerValue[1] != 0xB0) || ((Byte)GetFirmwareVerValue[2] != 0x55))
+                    if ((GetFirmwareVerValue[1] != 0xB0) || (GetFirmwareVerValue[2] != 0x55))
                     {
                         if (i1stFirmwareVerValue == -1 && i2ndFirmwareVerValue == -1)
                         {
-                            i1stFirmwareVerValue = (Byte)GetFirmwareVerValue[4];
+                            i1stFirmwareVerValue = GetFirmwareVerValue[4];
                         }
                         else if (i1stFirmwareVerValue != -1 && i2ndFirmwareVerValue == -1)
                         {
-                            i2ndFirmwareVerValue = (Byte)GetFirmwareVerValue[4];
+                            i2ndFirmwareVerValue = GetFirmwareVerValue[4];
                         }
                         if (i1stFirmwareVerValue != -1 && i2ndFirmwareVerValue != -1)
                         {
@@ -914,7 +914,7 @@ namespace HID
                             }
                             else
                             {
-                                return (Byte)GetFirmwareVerValue[4];
+                                return GetFirmwareVerValue[4];
                             }
                         }
                     }
@@ -922,7 +922,7 @@ namespace HID
                     iTryResetSetFeatureValue++;
                 }
                 while (2 > iTryResetSetFeatureValue);
-                return (Byte)GetFirmwareVerValue[4];
+                return GetFirmwareVerValue[4];
             }
             return 0;//* 回傳失敗
         }

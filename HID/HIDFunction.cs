@@ -19,7 +19,7 @@ namespace HID
         /// entries in place, so after a call it holds only the paths that fell into neither
         /// returned group.
         /// </summary>
-        internal static ArrayList str = new ArrayList();// 原始Device list
+        internal static ArrayList DevicePaths = new ArrayList();// 原始Device list
         internal static ArrayList KBstr = new ArrayList();
         internal static IntPtr OpenHIDHandle = System.IntPtr.Zero;
         /// <summary>
@@ -33,7 +33,7 @@ namespace HID
         internal static ArrayList DeviceSN = new ArrayList();
         internal static ArrayList DeviceName = new ArrayList();
         internal static ArrayList DeviceMName = new ArrayList();
-        private static IntPtr PreparsedData2 = IntPtr.Zero;
+        private static IntPtr PreparsedData = IntPtr.Zero;
         private static NativeMethods.HIDD_ATTRIBUTES CompareDevice = new NativeMethods.HIDD_ATTRIBUTES();
 
 
@@ -77,7 +77,7 @@ namespace HID
             _Success = NativeMethods.SetupDiEnumDeviceInterfaces(_DeviceInfoSet, 0, ref HID_GUID, (uint)_MemberIndex, ref InterfaceData);
             // Cleared only after the first enumeration call, so the list starts empty even when no
             // interface is found and the loop below adds nothing.
-            str.Clear();// 清空 str 原始Device list
+            DevicePaths.Clear();// 清空 DevicePaths 原始Device list
 
             // Search the interface
             // 枚舉介面
@@ -88,7 +88,7 @@ namespace HID
                 if (_Success)
                 {
                     _DevicePathName = GetDevicePath(_DeviceInfoSet, ref InterfaceData);
-                    str.Add(_DevicePathName);
+                    DevicePaths.Add(_DevicePathName);
                     _MemberIndex++;
                     _Success = NativeMethods.SetupDiEnumDeviceInterfaces(_DeviceInfoSet, 0, ref HID_GUID, (uint)_MemberIndex, ref InterfaceData);
                 }
@@ -98,26 +98,26 @@ namespace HID
             // The info set is freed here, so every later step works on the saved path strings
             // only.
             NativeMethods.SetupDiDestroyDeviceInfoList(_DeviceInfoSet);
-            ArrayList Temp3;
-            ArrayList Temp2;
+            ArrayList Mi00Paths;
+            ArrayList ConfigPaths;
 
             //篩選出所有VID裝置
-            for (int i = 0; i < str.Count; i++)
+            for (int i = 0; i < DevicePaths.Count; i++)
             {
                 // A path is kept if it contains any vendor string. It is removed only after the
                 // last entry fails to match. The i-- makes up for the shift caused by RemoveAt. An
                 // empty VIDAry would keep every path.
-                for (int j = 0; j < DevieID.VIDAry.Length; j++) 
+                for (int j = 0; j < DeviceID.VIDAry.Length; j++) 
                 { 
                     // The match is plain, case-sensitive Contains on the path, so the hex strings
                     // must have the same case as the path.
-                    if (str[i].ToString().Contains(DevieID.VIDAry[j])) 
+                    if (DevicePaths[i].ToString().Contains(DeviceID.VIDAry[j])) 
                     {
                         break;
                     }
-                    else if(j+1 == DevieID.VIDAry.Length)
+                    else if(j+1 == DeviceID.VIDAry.Length)
                     {
-                        str.RemoveAt(i);
+                        DevicePaths.RemoveAt(i);
                         i--;
                         break;
                     }
@@ -125,19 +125,19 @@ namespace HID
             }
 
             //篩選出指定PID裝置
-            for (int k = 0; k < str.Count; k++)
+            for (int k = 0; k < DevicePaths.Count; k++)
             {
                 // Same keep-or-remove scan as the vendor filter, this time using the product
                 // strings.
-                for (int j = 0; j < DevieID.PIDAry.Length; j++) 
+                for (int j = 0; j < DeviceID.PIDAry.Length; j++) 
                 { 
-                    if (str[k].ToString().Contains(DevieID.PIDAry[j])) 
+                    if (DevicePaths[k].ToString().Contains(DeviceID.PIDAry[j])) 
                     {
                         break;
                     }
-                    else if (j + 1 == DevieID.PIDAry.Length)
+                    else if (j + 1 == DeviceID.PIDAry.Length)
                     {
-                        str.RemoveAt(k);
+                        DevicePaths.RemoveAt(k);
                         k--;
                         break;
                     }
@@ -146,17 +146,17 @@ namespace HID
 
 
             //過濾出要的device
-            for (int i = 0; i < str.Count; i++)
+            for (int i = 0; i < DevicePaths.Count; i++)
             {
                 // The return value is not used. The call is made so that it fills OpenCapabilities
                 // for the report-length test below.
-                CompareDevice = GetDevice(str[i],  2);
+                CompareDevice = GetDevice(DevicePaths[i],  2);
 
                 // Only interfaces whose input report is 64 or 37 bytes long are kept. If the
                 // handle does not open, the capabilities stay zeroed and the path is dropped.
                 if (OpenCapabilities.InputReportByteLength != 64 && OpenCapabilities.InputReportByteLength != 37) 
                 {
-                    str.RemoveAt(i);
+                    DevicePaths.RemoveAt(i);
                     if (i == 0)
                     {
                         // Setting i to -1 has the same effect as i-- when i is 0; either way the
@@ -179,42 +179,42 @@ namespace HID
             DeviceMName.Clear();
 
             //config，專屬
-            Temp2 = new ArrayList();
+            ConfigPaths = new ArrayList();
 
-            for (int i = 0; i < str.Count; i++)
+            for (int i = 0; i < DevicePaths.Count; i++)
             {
                 // A path goes into the config group if it has the mi_01&col03 collection of the
                 // first vendor and product pair.
-                if (str[i].ToString().Contains("mi_01&col03") && (str[i].ToString().Contains("pid_" + DevieID.PIDAry[0]) && str[i].ToString().Contains("vid_" + DevieID.VIDAry[0])))
+                if (DevicePaths[i].ToString().Contains("mi_01&col03") && (DevicePaths[i].ToString().Contains("pid_" + DeviceID.PIDAry[0]) && DevicePaths[i].ToString().Contains("vid_" + DeviceID.VIDAry[0])))
                 {
-                    Temp2.Add(str[i]);
-                    str.RemoveAt(i);
+                    ConfigPaths.Add(DevicePaths[i]);
+                    DevicePaths.RemoveAt(i);
                     i--;
                 }
             }
 
-            Temp3 = new ArrayList();
+            Mi00Paths = new ArrayList();
 
-            for (int i = 0; i < str.Count; i++)
+            for (int i = 0; i < DevicePaths.Count; i++)
             {
-                if (str[i].ToString().Contains("mi_00"))
+                if (DevicePaths[i].ToString().Contains("mi_00"))
                 {
-                    Temp3.Add(str[i]);
-                    str.RemoveAt(i);
+                    Mi00Paths.Add(DevicePaths[i]);
+                    DevicePaths.RemoveAt(i);
                     i--;
                 }
             }
 
-            for (int i = 0; i < Temp2.Count; i++)
+            for (int i = 0; i < ConfigPaths.Count; i++)
             {
                 // Mode 1 also appends the product and maker names, which keeps DeviceName and
                 // DeviceMName in step with the ID lists.
-                CompareDevice = GetDevice(((ArrayList)Temp2)[i], 1);
+                CompareDevice = GetDevice(ConfigPaths[i], 1);
                 DeviceVID.Add(CompareDevice.VendorID);
                 DevicePID.Add(CompareDevice.ProductID);
                 DeviceSN.Add(CompareDevice.VersionNumber);
             }            
-            return new ArrayList[7] { Temp2, DeviceName, DeviceMName, DeviceVID, DevicePID, DeviceSN, Temp3 };
+            return new ArrayList[7] { ConfigPaths, DeviceName, DeviceMName, DeviceVID, DevicePID, DeviceSN, Mi00Paths };
         }
         
         //取得裝置代碼
@@ -264,7 +264,7 @@ namespace HID
                 {
                     case 1:
                         Attributes = new NativeMethods.HIDD_ATTRIBUTES();
-                        Attributes.Size = (ushort)Marshal.SizeOf(Attributes);
+                        Attributes.Size = Marshal.SizeOf(Attributes);
                         NativeMethods.HidD_GetAttributes(OpenHIDHandle, out Attributes);
                         GetDeviceCapabilities(OpenHIDHandle);
                         DeviceName.Add(Functions.GetPName());
@@ -273,7 +273,7 @@ namespace HID
                         break;
                     case 2:
                         Attributes = new NativeMethods.HIDD_ATTRIBUTES();
-                        Attributes.Size = (ushort)Marshal.SizeOf(Attributes);
+                        Attributes.Size = Marshal.SizeOf(Attributes);
                         NativeMethods.HidD_GetAttributes(OpenHIDHandle, out Attributes);
                         GetDeviceCapabilities(OpenHIDHandle);
                         Functions.CloseHandle(OpenHIDHandle);
@@ -292,16 +292,16 @@ namespace HID
         internal static void GetDeviceCapabilities(IntPtr DeviceHandle)
         {
             OpenCapabilities = new NativeMethods.HidCaps();
-            PreparsedData2 = IntPtr.Zero;
+            PreparsedData = IntPtr.Zero;
             try
             {
                 // -1 is INVALID_HANDLE_VALUE. The check reads the field, not the parameter, so
                 // callers must store the handle in OpenHIDHandle first.
                 if ((int)OpenHIDHandle != -1)
                 {
-                    NativeMethods.HidD_GetPreparsedData(OpenHIDHandle, ref PreparsedData2);
-                    NativeMethods.HidP_GetCaps(PreparsedData2, ref OpenCapabilities);
-                    NativeMethods.HidD_FreePreparsedData(ref PreparsedData2);
+                    NativeMethods.HidD_GetPreparsedData(OpenHIDHandle, ref PreparsedData);
+                    NativeMethods.HidP_GetCaps(PreparsedData, ref OpenCapabilities);
+                    NativeMethods.HidD_FreePreparsedData(ref PreparsedData);
                 }
             }
             catch (AccessViolationException)
@@ -312,7 +312,7 @@ namespace HID
 
         private static void RemoveAtDevice(int Address)
         {
-            str.RemoveAt(Address);
+            DevicePaths.RemoveAt(Address);
             DeviceName.RemoveAt(Address);
             DeviceMName.RemoveAt(Address);
             DeviceVID.RemoveAt(Address);

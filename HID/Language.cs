@@ -311,11 +311,11 @@ namespace HID
         /// <summary>
         /// 根據語言碼，回傳對應語系檔路徑
         /// </summary>
-        /// <param name="lnaguageCode">語系碼</param>
-        public static string getLanguagePath(int lnaguageCode)
+        /// <param name="languageCode">語系碼</param>
+        public static string getLanguagePath(int languageCode)
         {
             //避免語系檔出問題，使用進階寫法
-            switch (lnaguageCode)
+            switch (languageCode)
             {
                 // Unlisted codes fall to the default and get English.
                 case 1033:  //美(預設)
@@ -660,8 +660,8 @@ namespace HID
                         {
                             if (TmpControl.Items[j].GetType().Name == "ListBoxItem")
                             {
-                                ListBoxItem TmpControl2 = (ListBoxItem)TmpControl.Items[j];
-                                TmpControl2.Content = Language.PathTextUI(TmpControl2.Content.ToString(), Lan);
+                                ListBoxItem TmpListBoxItem = (ListBoxItem)TmpControl.Items[j];
+                                TmpListBoxItem.Content = Language.PathTextUI(TmpListBoxItem.Content.ToString(), Lan);
                             }
                         }
                     }
@@ -817,19 +817,19 @@ namespace HID
                         {
                             if (TmpControl.Items[j].GetType().Name == "ListBoxItem")
                             {
-                                ListBoxItem TmpControl2 = (ListBoxItem)TmpControl.Items[j];
+                                ListBoxItem TmpListBoxItem = (ListBoxItem)TmpControl.Items[j];
 
-                                TmpControl2.Content = Language.PathTextUIEX(TmpControl2.Content.ToString(), Lan);
+                                TmpListBoxItem.Content = Language.PathTextUIEX(TmpListBoxItem.Content.ToString(), Lan);
 
-                                if (TmpControl2.ToolTip != null)
+                                if (TmpListBoxItem.ToolTip != null)
                                 {
-                                    TmpControl2.ToolTip = Language.PathTextUIEX(TmpControl2.ToolTip.ToString(), Lan);
+                                    TmpListBoxItem.ToolTip = Language.PathTextUIEX(TmpListBoxItem.ToolTip.ToString(), Lan);
                                 }
                                 else
                                 {
-                                    if (TmpControl2.Content.ToString() != "")
+                                    if (TmpListBoxItem.Content.ToString() != "")
                                     {
-                                        TmpControl2.ToolTip = TmpControl2.Content;
+                                        TmpListBoxItem.ToolTip = TmpListBoxItem.Content;
                                     }
                                 }
                             }

@@ -349,16 +349,16 @@ namespace HID
             // set, such as 3, matches no case and falls through to the empty result.
             switch (Data)
             {
-                case 1: return new string[] { BFF3[0], S75, BFF3[2], BFF3[3] };
-                case 2: return new string[] { BFF3[0], S76, BFF3[2], BFF3[3] };
-                case 4: return new string[] { BFF4[0], S75, BFF4[2], BFF4[3] };
-                case 8: return new string[] { BFF4[0], S76, BFF4[2], BFF4[3] };
-                case 16: return new string[] { BFF5[0], S75, BFF5[2], BFF5[3] };
-                case 32: return new string[] { BFF5[0], S76, BFF5[2], BFF5[3] };
-                case 64: return new string[] { BFF6[0], S75, BFF6[2], BFF6[3] };
-                case 128: return new string[] { BFF6[0], S76, BFF6[2], BFF6[3] };
-                case 256: return new string[] { BFF7[0], S75, BFF7[2], BFF7[3] };
-                case 512: return new string[] { BFF7[0], S76, BFF7[2], BFF7[3] };
+                case Win32Sets.WM_MouseLeftDown: return new string[] { BFF3[0], S75, BFF3[2], BFF3[3] };
+                case Win32Sets.WM_MouseLeftUp: return new string[] { BFF3[0], S76, BFF3[2], BFF3[3] };
+                case Win32Sets.WM_MouseRightDown: return new string[] { BFF4[0], S75, BFF4[2], BFF4[3] };
+                case Win32Sets.WM_MouseRightUp: return new string[] { BFF4[0], S76, BFF4[2], BFF4[3] };
+                case Win32Sets.WM_MouseWheelDown: return new string[] { BFF5[0], S75, BFF5[2], BFF5[3] };
+                case Win32Sets.WM_MouseWheelUp: return new string[] { BFF5[0], S76, BFF5[2], BFF5[3] };
+                case Win32Sets.WM_MouseX1Down: return new string[] { BFF6[0], S75, BFF6[2], BFF6[3] };
+                case Win32Sets.WM_MouseX1Up: return new string[] { BFF6[0], S76, BFF6[2], BFF6[3] };
+                case Win32Sets.WM_MouseX2Down: return new string[] { BFF7[0], S75, BFF7[2], BFF7[3] };
+                case Win32Sets.WM_MouseX2Up: return new string[] { BFF7[0], S76, BFF7[2], BFF7[3] };
                 // Code 1024 is decided by Data2. Exactly -120 gives BFF1 and exactly 120 gives
                 // BFF2, both with S76. Any other Data2, including multiples of 120, breaks out to
                 // the null result.

@@ -91,7 +91,7 @@ namespace HID
 		/// virtual key 96 return different entries. If nothing matches, the result is a 4-element
 		/// array of nulls. Code2 is not used.
 		/// </summary>
-		public static string[] RetuenKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Code1, int Code2)
+		public static string[] ReturnKeyboardHScanCode(int VirtualKeyCode, int KeyScanCode, int Code1, int Code2)
 		{
 			switch (KeyScanCode)
 			{
@@ -419,7 +419,7 @@ namespace HID
 			case 92:
 				return Macro.BE71;
 			// Codes 301 to 307 are not hardware scan codes. They are the values that
-			// RetuenMouseUserDefineCode returns for the user-defined mouse actions.
+			// ReturnMouseUserDefineCode returns for the user-defined mouse actions.
 			case 306:
 				return Macro.BFF1;
 			case 307:
@@ -442,7 +442,7 @@ namespace HID
 		/// This maps a mouse action label to a code from 301 to 307, and returns 300 when nothing
 		/// matches. The first match wins, so duplicate labels resolve to the lower code.
 		/// </summary>
-		public static int RetuenMouseUserDefineCode(string Key)
+		public static int ReturnMouseUserDefineCode(string Key)
 		{
 			ushort systemDefaultLangID = Macro.GetSystemDefaultLangID();
 			if (Macro.Text001 == Key)
@@ -508,7 +508,7 @@ namespace HID
 					// The arguments are passed as (virtual key, scan code, flags, second code).
 					// The returned entry is read as [0] button name, [1] hex key value, [2] visual
 					// code, [3] key code.
-					string[] array = Macro.RetuenKeyboardHScanCode(global::System.Convert.ToInt32(KeyboardData[2][5]), global::System.Convert.ToInt32(KeyboardData[2][2]), global::System.Convert.ToInt32(KeyboardData[2][1]), global::System.Convert.ToInt32(KeyboardData[2][3]));
+					string[] array = Macro.ReturnKeyboardHScanCode(global::System.Convert.ToInt32(KeyboardData[2][5]), global::System.Convert.ToInt32(KeyboardData[2][2]), global::System.Convert.ToInt32(KeyboardData[2][1]), global::System.Convert.ToInt32(KeyboardData[2][3]));
 					macrox.VisualKcode = KeyboardData[2][5].ToString();
 					macrox.Kcode = array[3];
 					macrox.Button = array[0];
@@ -550,7 +550,7 @@ namespace HID
 					}
 					// The entry's hex value at [1] is parsed as a byte and passed to GetKeyData.
 					// If the flags are not 0 to 5 and the virtual key is not 243 or 244,
-					// the array from RetuenKeyboardHScanCode is kept as it is.
+					// the array from ReturnKeyboardHScanCode is kept as it is.
 					if (global::System.Convert.ToInt32(KeyboardData[2][5]) == 243 || global::System.Convert.ToInt32(KeyboardData[2][5]) == 244)
 					{
 						array = Macro.GetKeyData(global::System.Convert.ToByte(array[1], 16));

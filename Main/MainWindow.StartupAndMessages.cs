@@ -712,7 +712,7 @@ namespace Main
                 uint RIDTag = 0;
 
                 ArrayList[] InputDataBuffer = Rawinput.GetRawData(lParam);
-                DevieID.GetDeviceRawInputPID(InputDataBuffer);
+                DeviceID.GetDeviceRawInputPID(InputDataBuffer);
 
                 // The first call passes no buffer, so RIDTag receives the required size. The
                 // second call fills a buffer of that size with the device name (0x20000007 is
@@ -724,7 +724,7 @@ namespace Main
                 Marshal.FreeHGlobal(v_pu);
                 // Only input whose device path contains this product's PID and VID reaches
                 // GetDeviceRawData. The recording below still sees input from every device.
-                if (dd.Contains("_" + DevieID.PIDAry[0]) && dd.Contains("_" + DevieID.VIDAry[0]))
+                if (dd.Contains("_" + DeviceID.PIDAry[0]) && dd.Contains("_" + DeviceID.VIDAry[0]))
                 {
                     // Types 0 and 1 are passed over here; only type 2 is handed to
                     // GetDeviceRawData.

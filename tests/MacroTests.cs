@@ -91,8 +91,8 @@ namespace Tests
         {
             Macro.LanguageSelect((IntPtr)layout);
 
-            string[] y = Macro.RetuenKeyboardHScanCode(0, 0x15, 0, 0);
-            string[] z = Macro.RetuenKeyboardHScanCode(0, 0x2C, 0, 0);
+            string[] y = Macro.ReturnKeyboardHScanCode(0, 0x15, 0, 0);
+            string[] z = Macro.ReturnKeyboardHScanCode(0, 0x2C, 0, 0);
 
             Assert.Equal((atScan15, atScan2C), (y[0], z[0]));
             Assert.Equal((0x1C, 0x1D), (Macro.GetKeyScanCode(y[0], Macro.S75, Convert.ToInt32(y[3], 16)), Macro.GetKeyScanCode(z[0], Macro.S75, Convert.ToInt32(z[3], 16))));
@@ -103,7 +103,7 @@ namespace Tests
         {
             Macro.LanguageSelect((IntPtr)0x08160816);
 
-            string[] acute = Macro.RetuenKeyboardHScanCode(0, 0x1B, 0, 0);
+            string[] acute = Macro.ReturnKeyboardHScanCode(0, 0x1B, 0, 0);
 
             Assert.Equal(("´", "186"), (acute[0], acute[2]));
         }
@@ -177,7 +177,7 @@ namespace Tests
         {
             Macro.LanguageSelect((IntPtr)US);
 
-            Assert.Equal(name, Macro.RetuenKeyboardHScanCode(vk, scan, flags, 0)[0]);
+            Assert.Equal(name, Macro.ReturnKeyboardHScanCode(vk, scan, flags, 0)[0]);
         }
 
         [Theory]
