@@ -14,11 +14,11 @@ namespace Main
 {
     /// <summary>
     /// The tray icon and its menu live in static fields. StartNotifyIcon must run first, because it
-    /// sets X, which the click handlers show.
+    /// sets MainWin, which the click handlers show.
     /// </summary>
     class NotifyIconObject
     {
-        static Window X;
+        static Window MainWin;
         static string DeviceName = Define.Product;
 
         internal static NotifyIcon notifyIcon = new NotifyIcon();
@@ -68,8 +68,8 @@ namespace Main
         /// </summary>
         internal static void StartNotifyIcon(Window W)
         {
-            System.Windows.Media.Matrix Scalem = SclaeForm.Scale();
-            X = W;
+            System.Windows.Media.Matrix Scalem = ScaleForm.Scale();
+            MainWin = W;
             notifyIcon = new NotifyIcon();
             notifyIcon.BalloonTipText = DeviceName;
             notifyIcon.Text = DeviceName;
@@ -135,7 +135,7 @@ namespace Main
             // menu.
             if (e.Button == MouseButtons.Left)
             {
-                X.Show();
+                MainWin.Show();
             }
         }
 
@@ -154,11 +154,11 @@ namespace Main
         /// </summary>
         internal static void SetAppStart()
         {
-            TaskSchedulerClass Result;
+            TaskSchedulerClass scheduler;
             ITaskFolder folder;
-            Result = new TaskSchedulerClass();
-            Result.Connect();
-            folder = Result.GetFolder(@"\");
+            scheduler = new TaskSchedulerClass();
+            scheduler.Connect();
+            folder = scheduler.GetFolder(@"\");
 
             try
             {
@@ -170,7 +170,7 @@ namespace Main
             }
             catch (Exception)
             {
-                ITaskDefinition task = Result.NewTask(0);
+                ITaskDefinition task = scheduler.NewTask(0);
                 task.RegistrationInfo.Author = Define.Company;
                 task.RegistrationInfo.Description = DeviceName;
                 task.Triggers.Create(_TASK_TRIGGER_TYPE2.TASK_TRIGGER_LOGON);
@@ -187,7 +187,7 @@ namespace Main
                 task.Settings.RunOnlyIfIdle = false;
 
                 // Create-or-update replaces any existing task of this name.
-                folder.RegisterTaskDefinition(DeviceName, (ITaskDefinition)task, (int)_TASK_CREATION.TASK_CREATE_OR_UPDATE, "", "", _TASK_LOGON_TYPE.TASK_LOGON_NONE, null);
+                folder.RegisterTaskDefinition(DeviceName, task, (int)_TASK_CREATION.TASK_CREATE_OR_UPDATE, "", "", _TASK_LOGON_TYPE.TASK_LOGON_NONE, null);
                 AppStart.Text = Language.LanguageArray[0][164];
             }
         }
@@ -209,15 +209,15 @@ namespace Main
             using RegistryKey SoftwareKey = openGamingMouseRegistry();
             // The value is stored as the string "TRUE" or "FALSE". The comparison is
             // case-sensitive, so anything other than "TRUE" counts as disabled.
-            Object Return = SoftwareKey.GetValue("OSD");
-            if (Return == null)
+            Object Value = SoftwareKey.GetValue("OSD");
+            if (Value == null)
             {
                 SoftwareKey.SetValue("OSD", "TRUE");
                 return true;
             }
             else
             {
-                if (Return.ToString() == "TRUE")
+                if (Value.ToString() == "TRUE")
                 {
                     return true;
                 }
@@ -253,7 +253,7 @@ namespace Main
         }
         static void Center_Click(object sender, EventArgs e)
         {
-            X.Show();
+            MainWin.Show();
         }
     }
 }

@@ -11,13 +11,12 @@ namespace Main
     /// to have an HwndSource, that is, to be shown. Otherwise the source is null and reading it
     /// throws.
     /// </summary>
-    class SclaeForm
+    class ScaleForm
     {
         internal static Matrix Scale() {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
-            Matrix Scalem = Source.CompositionTarget.TransformToDevice;
-            return Scalem;
+            return Source.CompositionTarget.TransformToDevice;
         }
         /// <summary>
         /// Shrinks the window by a factor of 1.2 when the primary screen is no wider than size,
@@ -38,7 +37,7 @@ namespace Main
         }
         internal static void ScaleRadio(RadioButton Control)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             // At 100% scaling the control is left untouched.
@@ -58,7 +57,7 @@ namespace Main
         }
         internal static void ScaleLabel(Control Control)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -74,7 +73,7 @@ namespace Main
         }
         internal static void ScaleTextBox(TextBox Control)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -91,7 +90,7 @@ namespace Main
         }
         internal static void ScaleTextBlock(TextBlock Control)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -107,7 +106,7 @@ namespace Main
         }
         internal static void ScaleCheckBox(CheckBox Control)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -123,7 +122,7 @@ namespace Main
         }
         internal static void ScaleCombobox(ComboBox Control)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -139,7 +138,7 @@ namespace Main
         }
         internal static void ScaleMenu(Menu Control)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -174,7 +173,7 @@ namespace Main
         }
         internal static void ScaleImage(Image Image)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -193,7 +192,7 @@ namespace Main
         /// </summary>
         internal static void ScaleFormContextMenuStrip(System.Windows.Forms.ToolStripItem Control)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -204,7 +203,7 @@ namespace Main
                 FontSize = (int)(Control.Font.Size / Scalem.M11);
                 // This constructor creates a regular style, so any bold or italic of the old font
                 // is lost.
-                Control.Font = new System.Drawing.Font(Control.Font.Name, (float)FontSize);
+                Control.Font = new System.Drawing.Font(Control.Font.Name, FontSize);
                 int W, H;
                 W = (int)(Control.Width / Scalem.M11);
                 // The height is divided by the horizontal factor.
@@ -222,7 +221,7 @@ namespace Main
         /// </summary>
         internal static void ToolTipScale(TextBlock Control, string Data)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -236,7 +235,7 @@ namespace Main
 
         internal static void ToolTipScale(MenuItem Control, string Data)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
@@ -252,7 +251,7 @@ namespace Main
 
         internal static void ToolTipScale(ListBoxItem Control, string Data)
         {
-            Visual UIRoot = (Visual)Application.Current.MainWindow;
+            Visual UIRoot = Application.Current.MainWindow;
             HwndSource Source = (HwndSource)PresentationSource.FromVisual(UIRoot);
             Matrix Scalem = Source.CompositionTarget.TransformToDevice;
             if (Scalem.M11 != 1.0 || Scalem.M22 != 1.0)
