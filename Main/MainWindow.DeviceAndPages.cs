@@ -256,7 +256,7 @@ namespace Main
 
             // Device type 2 means a receiver is attached. Its LED mode and colour come from the
             // dword at 0. Speed and rainbow step come from bytes 0 and 3 of the dword at 48.
-            m_bIsRxConnected = IcGM.getConnectedDeviceType(-1) == 2;
+            m_bIsRxConnected = IcGM.getConnectedDeviceType(-1) == IcGM.C_DEVICE_PAD;
             if (m_bIsRxConnected == true)
             {
                 IcGM.readRxMemoryDWord(0, m_RxData);
@@ -498,7 +498,7 @@ namespace Main
             {
                 // Dragging works only from the top 100 pixels. WindowMouseXY is updated by
                 // Window_MouseMove.
-                if (WindowMouseXY.X < Width && WindowMouseXY.Y < 100)
+                if (WindowMouseXY.X < Width && WindowMouseXY.Y < C_TITLEBAR_HEIGHT)
                 {
                     // DragMove throws InvalidOperationException when the left button is no longer
                     // down. That case is ignored.
@@ -672,7 +672,7 @@ namespace Main
                             try
                             {
                                 strLinkProg = File.ReadAllLines(newProgramPath);
-                                OSRegistry.writeLinkProgram((int)Define.Profile, strLinkProg, Define.Product, Define.Company);
+                                OSRegistry.writeLinkProgram(Define.Profile, strLinkProg, Define.Product, Define.Company);
                             }
                             catch (Exception) { }
                         }
@@ -799,7 +799,7 @@ namespace Main
                 {
                     for (int j = 0; j < 6; j++)
                     {
-                        ProfileData[Define.Profile][offset + j] = (byte)Properties.Resources.ProfileDefault[offset + j];
+                        ProfileData[Define.Profile][offset + j] = Properties.Resources.ProfileDefault[offset + j];
                     }
                     if (ProfileData[Define.Profile][offset] == ButtonFunction)
                     {
@@ -901,7 +901,7 @@ namespace Main
                     LabelSet.BackGround(Main, new Uri("pack://application:,,,/Resources/background3.png"));
                     // The slider is loaded from the profile's sniper DPI byte before the page is
                     // shown.
-                    AIM_Slider.Value = (byte)ProfileData[Define.Profile][Define.DPI_SNIPER_X];
+                    AIM_Slider.Value = ProfileData[Define.Profile][Define.DPI_SNIPER_X];
                     PS_3.Visibility = Visibility.Visible;
                 }
                 else if (tmpCB.Name == "PC_4")
@@ -998,9 +998,9 @@ namespace Main
         /// Inverse of DPI_IndexToButtonNumber for slots 1, 2, 3, 4, 6, 12 and 13. Every other slot
         /// gives index 0.
         /// </summary>
-        private int DPI_ButtonNumberToIndex(int index)
+        private int DPI_ButtonNumberToIndex(int buttonNumber)
         {
-            switch (index)
+            switch (buttonNumber)
             {
                 case 1:
                     return 1;

@@ -42,7 +42,7 @@ namespace Main
         /// <summary>
         /// 更新颜色文字.
         /// </summary>
-        private void upodateTextColor(object sender, ushort colorPos)
+        private void updateTextColor(object sender, ushort colorPos)
         {
             TextBox textBox = (TextBox)sender;
 
@@ -273,9 +273,9 @@ namespace Main
             }
 
             // Each profile spans 14 button slots. Example: profile 2, KEY4_N (slot 3) gives 14*2+3 = 31.
-            int BeginAddressBytes = (14 * (int)Define.Profile) + buttonNo_Ui2Real(Key.Name.Replace("_N", ""));
+            int recIndex = (14 * Define.Profile) + buttonNo_Ui2Real(Key.Name.Replace("_N", ""));
             byte[] writeBuf = this.translatingMacroFileToBlock(MacroName);
-            IcGM.writeMacro(BeginAddressBytes, writeBuf, 0, null);
+            IcGM.writeMacro(recIndex, writeBuf, 0, null);
 
             return;
         }
@@ -287,16 +287,16 @@ namespace Main
         {
             // Block layout: [0]=1, [1]=1, [2]=0, [3..4] code length little-endian, [5] name byte
             // count, [6..25] UTF-16 name, and the action codes from offset 48.
-            byte[] outputString = new byte[2048];
-            for (int i = 0; outputString.Length > i; i++)
+            byte[] outputBlock = new byte[2048];
+            for (int i = 0; outputBlock.Length > i; i++)
             {
-                outputString[i] = 0;
+                outputBlock[i] = 0;
             }
 
             string[] MacroFile = System.IO.File.ReadAllLines(Define.MYCUSTOM + MacroName + ".M");
-            outputString[0] = 1;
-            outputString[1] = 1;
-            outputString[2] = (byte)0;
+            outputBlock[0] = 1;
+            outputBlock[1] = 1;
+            outputBlock[2] = 0;
 
             byte[] nTmpBytes = new byte[20];
             byte[] nNameBytes = System.Text.Encoding.Unicode.GetBytes(MacroName);
@@ -308,11 +308,11 @@ namespace Main
          
             for (int i = 0; nTmpBytes.Length > i; i++)
             {
-                outputString[6 + i] = nTmpBytes[i];//macro name只取前20碼(修改name时会check)
+                outputBlock[6 + i] = nTmpBytes[i];//macro name只取前20碼(修改name时会check)
             }
 
             // This records the full UTF-16 byte count. Example: "Fire" gives 8.
-            outputString[5] = (byte)nNameBytes.Length;
+            outputBlock[5] = (byte)nNameBytes.Length;
           
             ushort wRealCodeLen = 0;
             int nLength = 48;
@@ -342,22 +342,22 @@ namespace Main
                     // "Delay,120ms" becomes 01 78 00: an opcode, then the delay as 16-bit
                     // little-endian. Only the low 16 bits of the delay are kept.
                     int delayms = Convert.ToInt32(actionCodeArray[1].Replace("ms", ""));
-                    outputString[nLength++] = 1;
-                    outputString[nLength++] = (byte)(delayms & 0xFF);
-                    outputString[nLength++] = (byte)((delayms >> 8) & 0xFF);
+                    outputBlock[nLength++] = 1;
+                    outputBlock[nLength++] = (byte)(delayms & 0xFF);
+                    outputBlock[nLength++] = (byte)((delayms >> 8) & 0xFF);
                     wRealCodeLen += 3;
 
                 }
                 else if (Convert.ToInt32(actionCodeArray[3]) < 300)
                 {
                     //[0]Mode,[1]",",[2]ValueString,[3]ValueInt,[4]0x
-                    outputString[nLength++] = HID.Macro.GetKeyScanCode(actionCodeArray[0], actionCodeArray[1], Convert.ToInt32(actionCodeArray[2], 16));
+                    outputBlock[nLength++] = HID.Macro.GetKeyScanCode(actionCodeArray[0], actionCodeArray[1], Convert.ToInt32(actionCodeArray[2], 16));
                     wRealCodeLen += 1;
 
                 }
                 else //[0]Mode,[1]",",[2]ValueString,[3]ValueInt,[4]0x
                 {
-                    outputString[nLength++] = HID.Macro.GetKeyScanCode(actionCodeArray[0], actionCodeArray[1], Convert.ToInt32(actionCodeArray[2], 16));
+                    outputBlock[nLength++] = HID.Macro.GetKeyScanCode(actionCodeArray[0], actionCodeArray[1], Convert.ToInt32(actionCodeArray[2], 16));
                     wRealCodeLen += 1;
                 }
 
@@ -369,10 +369,10 @@ namespace Main
 
             // The length covers code bytes only, not the 48-byte header. Example: 300 gives 0x2C,
             // 0x01.
-            outputString[3 + 0] = (byte)(wRealCodeLen & 0xFF);
-            outputString[3 + 1] = (byte)((wRealCodeLen >> 8) & 0xFF);
+            outputBlock[3 + 0] = (byte)(wRealCodeLen & 0xFF);
+            outputBlock[3 + 1] = (byte)((wRealCodeLen >> 8) & 0xFF);
 
-            return (outputString);
+            return (outputBlock);
         }
 
         /// <summary>
@@ -436,12 +436,12 @@ namespace Main
             byte[] wBuf = this.translatingMacroFileToBlock(B.Content.ToString());
             // Same address formula as SyncMacroInDevice (14 per profile plus the button position).
             // Both must stay in step.
-            IcGM.writeMacro((14 * (int)Define.Profile) + nButtonPos, wBuf, 0, null);
+            IcGM.writeMacro((14 * Define.Profile) + nButtonPos, wBuf, 0, null);
 
             // Each button owns 6 bytes from LBTNFUNC. Here only the first byte is set, to 6 for a
             // macro. Example: position 2 starts at LBTNFUNC+12.
-            int offset = (int)Define.LBTNFUNC + (nButtonPos * 6);
-            this.ProfileData[(int)Define.Profile][offset] = 6;
+            int offset = Define.LBTNFUNC + (nButtonPos * 6);
+            this.ProfileData[Define.Profile][offset] = 6;
             // With i below 42, this reads at most wBuf[47], the last byte before the codes at 48.
             // Bytes past the 20-byte name field are zero in the block.
             for (int i = 0; i < 42; i++)
@@ -578,61 +578,61 @@ namespace Main
             // bit values 1, 2, 4, 8 and 16.
             if (functionName == "Scroll Click")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 1;
-                this.ProfileData[(int)Define.Profile][offset + 1] = 4;
+                this.ProfileData[Define.Profile][offset] = 1;
+                this.ProfileData[Define.Profile][offset + 1] = 4;
             }
             else if (functionName == "Left Click")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 1;
-                this.ProfileData[(int)Define.Profile][offset + 1] = 1;
+                this.ProfileData[Define.Profile][offset] = 1;
+                this.ProfileData[Define.Profile][offset + 1] = 1;
             }
             else if (functionName == "Right Click")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 1;
-                this.ProfileData[(int)Define.Profile][offset + 1] = 2;
+                this.ProfileData[Define.Profile][offset] = 1;
+                this.ProfileData[Define.Profile][offset + 1] = 2;
             }
             else if (functionName == "Backward")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 1;
-                this.ProfileData[(int)Define.Profile][offset + 1] = 8;
+                this.ProfileData[Define.Profile][offset] = 1;
+                this.ProfileData[Define.Profile][offset + 1] = 8;
             }
             else if (functionName == "Forward")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 1;
-                this.ProfileData[(int)Define.Profile][offset + 1] = 16;
+                this.ProfileData[Define.Profile][offset] = 1;
+                this.ProfileData[Define.Profile][offset + 1] = 16;
             }
             else if (functionName == "Scroll Up")
             {
                 // Scroll uses kind 0, with 0 for up and 1 for down.
-                this.ProfileData[(int)Define.Profile][offset] = 0;
-                this.ProfileData[(int)Define.Profile][offset + 1] = 0;
+                this.ProfileData[Define.Profile][offset] = 0;
+                this.ProfileData[Define.Profile][offset + 1] = 0;
             }
             else if (functionName == "Scroll Down")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 0;
-                this.ProfileData[(int)Define.Profile][offset + 1] = 1;
+                this.ProfileData[Define.Profile][offset] = 0;
+                this.ProfileData[Define.Profile][offset + 1] = 1;
             }
             else if (functionName == "Tilt Left")
             {
                 // Tilt sets only the kind byte; offset+1 keeps its previous value.
-                this.ProfileData[(int)Define.Profile][offset] = 7;
+                this.ProfileData[Define.Profile][offset] = 7;
             }
             else if (functionName == "Tilt Right")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 8;
+                this.ProfileData[Define.Profile][offset] = 8;
             }
             else if (functionName == "DPI UP")
             {
                 // The DPI hotkeys are kinds 9, 10 and 11 alone, as SetButtonFunction writes them.
-                this.ProfileData[(int)Define.Profile][offset] = 9;
+                this.ProfileData[Define.Profile][offset] = 9;
             }
             else if (functionName == "DPI DOWN")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 10;
+                this.ProfileData[Define.Profile][offset] = 10;
             }
             else if (functionName == "DPI CYCLE")
             {
-                this.ProfileData[(int)Define.Profile][offset] = 11;
+                this.ProfileData[Define.Profile][offset] = 11;
             }
             else
             {

@@ -137,20 +137,20 @@ namespace Main
             // matches the defaults set just above.
             if (m_nSelLed == 0)
             {
-                this.SpeedBar.Value = this.rainbowSpeedValue_Real2Ui((int)this.m_LEDParms[m_nSelLed][4]);
+                this.SpeedBar.Value = this.rainbowSpeedValue_Real2Ui(this.m_LEDParms[m_nSelLed][4]);
             }
             else
             {
-                this.SpeedBar.Value = this.rainbowSpeedValue_Real2Ui((int)this.m_LEDParms[m_nSelLed][5]);
+                this.SpeedBar.Value = this.rainbowSpeedValue_Real2Ui(this.m_LEDParms[m_nSelLed][5]);
             }
-            this.BrightBar.Value = this.brightValue_Real2Ui((int)Properties.Resources.ProfileDefault[Define.LED_BRIGHT]);
+            this.BrightBar.Value = this.brightValue_Real2Ui(Properties.Resources.ProfileDefault[Define.LED_BRIGHT]);
 
             LabelSet.BackGround(this.ANG_IMG, new Uri("pack://application:,,,/Resources/Share/anglesnap_off.png"));
             ProfileData[Define.Profile][Define.AngleSnap] = Properties.Resources.ProfileDefault[Define.AngleSnap];
             this.ANS_OFF.IsChecked = true;
             ProfileData[Define.Profile][Define.LiftOff_Det] = Properties.Resources.ProfileDefault[Define.LiftOff_Det];
             this.mm2.IsChecked = true;
-            for (int i = 0; i < WM_USERCHANGED; i++)
+            for (int i = 0; i < 14 * 6; i++)
             {
                 ProfileData[Define.Profile][Define.LBTNFUNC + i] = Properties.Resources.ProfileDefault[Define.LBTNFUNC + i];
             }
@@ -694,12 +694,12 @@ namespace Main
         /// </summary>
         private void Time_APLY_Click(object sender, RoutedEventArgs e)
         {
-            Grid txt = (Grid)this.CUS_PANEL.Children[TimeDelayItemAddress];
-            for (int i = 0; i < txt.Children.Count; i++)
+            Grid itemGrid = (Grid)this.CUS_PANEL.Children[TimeDelayItemAddress];
+            for (int i = 0; i < itemGrid.Children.Count; i++)
             {
-                if (txt.Children[i] is RadioButton)
+                if (itemGrid.Children[i] is RadioButton)
                 {
-                    RadioButton btn = (RadioButton)txt.Children[i];
+                    RadioButton btn = (RadioButton)itemGrid.Children[i];
                     if (btn.Content.ToString().Contains("ms"))
                     {
                         btn.Content = TimeEdit_TextBox.Text + "\nms";
@@ -725,12 +725,12 @@ namespace Main
             //remove the time delay that already exist
             for (int i = 0; i < this.CUS_PANEL.Children.Count; i++)
             {
-                Grid txt = (Grid)this.CUS_PANEL.Children[i];
-                for (int i2 = 0; i2 < txt.Children.Count; i2++)
+                Grid itemGrid = (Grid)this.CUS_PANEL.Children[i];
+                for (int child = 0; child < itemGrid.Children.Count; child++)
                 {
-                    if (txt.Children[i2] is RadioButton)
+                    if (itemGrid.Children[child] is RadioButton)
                     {
-                        RadioButton btn = (RadioButton)txt.Children[i2];
+                        RadioButton btn = (RadioButton)itemGrid.Children[child];
                         if (btn.Content.ToString().Contains("ms"))
                         {
                             this.CUS_PANEL.Children.RemoveAt(i);
@@ -743,14 +743,13 @@ namespace Main
             for (int i = 0; i < this.CUS_PANEL.Children.Count; ++i)
             {
                 Grid grid = (Grid)this.CUS_PANEL.Children[i];
-                for (int i1 = 0; i1 < grid.Children.Count; i1++)
+                for (int child = 0; child < grid.Children.Count; child++)
                 {
-                    if (grid.Children[i1] is RadioButton)
+                    if (grid.Children[child] is RadioButton)
                     {
-                        RadioButton key = (RadioButton)grid.Children[i1];
+                        RadioButton key = (RadioButton)grid.Children[child];
                         if (i == 0)
                         {
-                            Grid grid1 = (Grid)this.CUS_PANEL.Children[i];
                             // Inserting at i shifts the current key to i+1. The increment stops
                             // the loop from visiting the same key again on the next pass.
                             this.CUS_PANEL.Children.Insert(i, CreateCUS_KEYICON(TimeEdit_TextBox.Text, 2, false, "Delay," + TimeEdit_TextBox.Text + "ms"));
@@ -758,10 +757,10 @@ namespace Main
                         }
                         else
                         {
-                            Grid grid2 = (Grid)this.CUS_PANEL.Children[i - 1];
-                            for (int i2 = 0; i2 < grid2.Children.Count; i2++)
+                            Grid previousGrid = (Grid)this.CUS_PANEL.Children[i - 1];
+                            for (int previousChild = 0; previousChild < previousGrid.Children.Count; previousChild++)
                             {
-                                if (grid2.Children[i2] is RadioButton)
+                                if (previousGrid.Children[previousChild] is RadioButton)
                                 {
                                     if (!key.Content.ToString().Contains("ms"))
                                     {
@@ -876,24 +875,24 @@ namespace Main
         private void PULSE_R_TextChanged(object sender, TextChangedEventArgs e)
         {
             e.Handled = true;
-            upodateTextColor(sender, 1);
+            updateTextColor(sender, 1);
         }
 
         private void PULSE_G_TextChanged(object sender, TextChangedEventArgs e)
         {
             e.Handled = true;
-            upodateTextColor(sender, 2);
+            updateTextColor(sender, 2);
         }
 
         private void PULSE_B_TextChanged(object sender, TextChangedEventArgs e)
         {
             e.Handled = true;
-            upodateTextColor(sender, 3);
+            updateTextColor(sender, 3);
         }
 
         /// <summary>
         /// Unhooks the R, G and B handlers so that filling those boxes from the hex string below
-        /// does not call upodateTextColor for each channel. The handlers are attached again at the
+        /// does not call updateTextColor for each channel. The handlers are attached again at the
         /// end, so every path through this method must reach those lines.
         /// </summary>
         private void PULSE_RGB_TextChanged(object sender, TextChangedEventArgs e)
@@ -928,7 +927,7 @@ namespace Main
             byte ng = Convert.ToByte(this.PULSE_G.Text);
             byte nb = Convert.ToByte(this.PULSE_B.Text);
             // Columns 1 to 3 of an LED row hold red, green and blue. These are the same indices
-            // that the R, G and B handlers pass to upodateTextColor.
+            // that the R, G and B handlers pass to updateTextColor.
             m_LEDParms[m_nSelLed][1] = nr;
             m_LEDParms[m_nSelLed][2] = ng;
             m_LEDParms[m_nSelLed][3] = nb;

@@ -504,9 +504,9 @@ namespace Main
             }
             else if (btn == "T1_RESET" || btn == "DPISWRESET")
             {
-                // Both buttons restore the whole button table, which is the first WM_USERCHANGED
-                // bytes from LBTNFUNC.
-                for (int index = 0; index < WM_USERCHANGED; index++)
+                // Both buttons restore the whole button table, the 14 slots of 6 bytes from
+                // LBTNFUNC.
+                for (int index = 0; index < 14 * 6; index++)
                 {
                     ProfileData[Define.Profile][Define.LBTNFUNC + index] = Properties.Resources.ProfileDefault[Define.LBTNFUNC + index];
                 }

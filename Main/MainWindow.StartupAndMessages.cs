@@ -79,10 +79,10 @@ namespace Main
                     if (AppPro[i].Id != CurrentPro.Id)
                     {
                         // The running copy saved its window handle under "WindowHandle" in
-                        // Window_Loaded. 0x0054 is the Win32 WM_USERCHANGED value, which WndProc
-                        // answers with Show(), so this brings the first copy back into view. The
-                        // message is sent once for each other process found.
-                        SendMessage((IntPtr)Convert.ToInt32(GetRegSetting("WindowHandle")), 0x0054, 0, 0);
+                        // Window_Loaded. WndProc answers WM_USERCHANGED with Show(), so this
+                        // brings the first copy back into view. The message is sent once for each
+                        // other process found.
+                        SendMessage((IntPtr)Convert.ToInt32(GetRegSetting("WindowHandle")), WM_USERCHANGED, 0, 0);
                     }
                 }
                 // Exits before InitializeComponent, so the second copy never creates a window or
@@ -140,27 +140,23 @@ namespace Main
 #region orig_code_2017_09_14
             // The low nibble of DPILEVEL selects the active level, 0 to 3. Any other value leaves
             // the radio buttons and DPIBar as they were.
-            switch (ProfileData[(int)Define.Profile][Define.DPILEVEL] & 0x0F)
+            switch (ProfileData[Define.Profile][Define.DPILEVEL] & 0x0F)
             {
                 case 0:
                     DPI1.IsChecked = true;
-                    DPIBar.Value = (double)
-                        ProfileData[(int)Define.Profile][Define.DPI1];
+                    DPIBar.Value = ProfileData[Define.Profile][Define.DPI1];
                     break;
                 case 1:
                     DPI2.IsChecked = true;
-                    DPIBar.Value = (double)
-                        ProfileData[(int)Define.Profile][Define.DPI2];
+                    DPIBar.Value = ProfileData[Define.Profile][Define.DPI2];
                     break;
                 case 2:
                     DPI3.IsChecked = true;
-                    DPIBar.Value = (double)
-                        ProfileData[(int)Define.Profile][Define.DPI3];
+                    DPIBar.Value = ProfileData[Define.Profile][Define.DPI3];
                     break;
                 case 3:
                     DPI4.IsChecked = true;
-                    DPIBar.Value = (double)
-                        ProfileData[(int)Define.Profile][Define.DPI4];
+                    DPIBar.Value = ProfileData[Define.Profile][Define.DPI4];
                     break;
             }
 #endregion
@@ -174,7 +170,7 @@ namespace Main
         {
             // Bytes 8, 4, 2 and 1 map to bar positions 0 to 3. Any other byte leaves the bar
             // unchanged.
-            switch (ProfileData[(int)Define.Profile][Define.POLLING]) // PollingRate
+            switch (ProfileData[Define.Profile][Define.POLLING]) // PollingRate
             {
                 case 0x08:
                     PollingBar.Value = 0;
@@ -193,16 +189,16 @@ namespace Main
 
         private void backupLEDSettings()
         {
-            m_LEDParms[2][0] = ProfileData[(int)Define.Profile][Define.LOGOLED];
-            m_LEDParms[2][1] = ProfileData[(int)Define.Profile][Define.LED_LOGO_R];
-            m_LEDParms[2][2] = ProfileData[(int)Define.Profile][Define.LED_LOGO_G];
-            m_LEDParms[2][3] = ProfileData[(int)Define.Profile][Define.LED_LOGO_B];
-            m_LEDParms[2][4] = ProfileData[(int)Define.Profile][Define.LED_SPEED];
-            m_LEDParms[2][5] = ProfileData[(int)Define.Profile][Define.LED_RAINBOWSTEP];
+            m_LEDParms[2][0] = ProfileData[Define.Profile][Define.LOGOLED];
+            m_LEDParms[2][1] = ProfileData[Define.Profile][Define.LED_LOGO_R];
+            m_LEDParms[2][2] = ProfileData[Define.Profile][Define.LED_LOGO_G];
+            m_LEDParms[2][3] = ProfileData[Define.Profile][Define.LED_LOGO_B];
+            m_LEDParms[2][4] = ProfileData[Define.Profile][Define.LED_SPEED];
+            m_LEDParms[2][5] = ProfileData[Define.Profile][Define.LED_RAINBOWSTEP];
 
             // Receiver-side values are copied only when the connected device type is 2. Otherwise
             // row 3 keeps what it held before.
-            if (IcGM.getConnectedDeviceType(-1) == 2)
+            if (IcGM.getConnectedDeviceType(-1) == IcGM.C_DEVICE_PAD)
             {
                 m_LEDParms[3][0] = m_RxData[0];
                 m_LEDParms[3][1] = m_RxData[1];
@@ -217,14 +213,14 @@ namespace Main
 
         private void restoreLEDSettings()
         {
-            ProfileData[(int)Define.Profile][Define.LOGOLED] = m_LEDParms[2][0];
-            ProfileData[(int)Define.Profile][Define.LED_LOGO_R] = m_LEDParms[2][1];
-            ProfileData[(int)Define.Profile][Define.LED_LOGO_G] = m_LEDParms[2][2];
-            ProfileData[(int)Define.Profile][Define.LED_LOGO_B] = m_LEDParms[2][3];
-            ProfileData[(int)Define.Profile][Define.LED_SPEED] = m_LEDParms[2][4];
-            ProfileData[(int)Define.Profile][Define.LED_RAINBOWSTEP] = m_LEDParms[2][5];
+            ProfileData[Define.Profile][Define.LOGOLED] = m_LEDParms[2][0];
+            ProfileData[Define.Profile][Define.LED_LOGO_R] = m_LEDParms[2][1];
+            ProfileData[Define.Profile][Define.LED_LOGO_G] = m_LEDParms[2][2];
+            ProfileData[Define.Profile][Define.LED_LOGO_B] = m_LEDParms[2][3];
+            ProfileData[Define.Profile][Define.LED_SPEED] = m_LEDParms[2][4];
+            ProfileData[Define.Profile][Define.LED_RAINBOWSTEP] = m_LEDParms[2][5];
 
-            if (IcGM.getConnectedDeviceType(-1) == 2)
+            if (IcGM.getConnectedDeviceType(-1) == IcGM.C_DEVICE_PAD)
             {
                 m_RxData[0] = m_LEDParms[3][0];
                 m_RxData[1] = m_LEDParms[3][1];
@@ -239,7 +235,7 @@ namespace Main
         {
             // Rows 2 and 3 are the same snapshot rows that backupLEDSettings fills, so whichever
             // of the two ran last owns them.
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < C_SZ_UI_LEDPARMS; i++)
             {
                 m_LEDParms[2][i] = m_LEDParms[0][i];
                 m_LEDParms[3][i] = m_LEDParms[1][i];
@@ -250,7 +246,7 @@ namespace Main
 
         private void restoreLEDUISettings()
         {
-            for (int i = 0; i < 6; i++)
+            for (int i = 0; i < C_SZ_UI_LEDPARMS; i++)
             {
                 m_LEDParms[0][i] = m_LEDParms[2][i];
                 m_LEDParms[1][i] = m_LEDParms[3][i];
@@ -346,7 +342,7 @@ namespace Main
             // Returns the first matching index, or -1 when none matches.
             for (int i = 0; i < 14; i++)
             {
-                if (ProfileData[(int)Define.Profile][ptr] == function)
+                if (ProfileData[Define.Profile][ptr] == function)
                 {
                     return i;
                 }
@@ -374,7 +370,7 @@ namespace Main
                 GetWindowThreadProcessId(foregroundWindow, out pid);
 
                 // remember the uint is the Process Id (PID)
-                Process proc = Process.GetProcessById((int)pid);
+                Process proc = Process.GetProcessById(pid);
 
                 //this should never be null
                 if (proc != null)
@@ -518,37 +514,37 @@ namespace Main
             CUS_Key.Tag = Data;
             CUS_Key.PreviewMouseLeftButtonDown += MDelayEdit_Click;
 
-            string[] Planning = Data.Split(',');
+            string[] Fields = Data.Split(',');
             // Five fields appear for the comma key, whose Button field is itself a comma. The
             // shift rebuilds Button ",", Action, Kcode and VisualKcode as in the four-field case.
-            if (Planning.Length == 5)
+            if (Fields.Length == 5)
             {
-                Planning[0] = ",";
-                Planning[1] = Planning[2];
-                Planning[2] = Planning[3];
-                Planning[3] = Planning[4];
+                Fields[0] = ",";
+                Fields[1] = Fields[2];
+                Fields[2] = Fields[3];
+                Fields[3] = Fields[4];
             }
-            if (Planning[0] == "Delay")
+            if (Fields[0] == "Delay")
             {
                 // For example, "100ms" becomes the label "100\nms" and the Tag "Delay,100ms".
-                CUS_Key.Content = Planning[1].Replace("ms", "") + "\nms";
-                CUS_Key.Tag = "Delay," + Planning[1];
+                CUS_Key.Content = Fields[1].Replace("ms", "") + "\nms";
+                CUS_Key.Tag = "Delay," + Fields[1];
                 CUS_Key.HorizontalContentAlignment = HorizontalAlignment.Center;
                 CUS_Key.VerticalContentAlignment = VerticalAlignment.Center;
                 LabelSet.BackGround(CUS_Key, new Uri("pack://application:,,,/Resources/Share/CUSTOM/DBG1-1.png"));
             }
-            else if (Convert.ToInt32(Planning[3]) < 300)
+            else if (Convert.ToInt32(Fields[3]) < 300)
             {
                 CUS_Key.HorizontalContentAlignment = HorizontalAlignment.Center;
                 CUS_Key.VerticalContentAlignment = VerticalAlignment.Center;
-                if (Planning[1] == "Key down")
+                if (Fields[1] == "Key down")
                 {
-                    CUS_Key.Content = Planning[0];
+                    CUS_Key.Content = Fields[0];
                     LabelSet.BackGround(CUS_Key, new Uri("pack://application:,,,/Resources/Share/CUSTOM/KBG-1-2.png"));
                 }
-                else if (Planning[1] == "Key up")
+                else if (Fields[1] == "Key up")
                 {
-                    CUS_Key.Content = Planning[0];
+                    CUS_Key.Content = Fields[0];
                     LabelSet.BackGround(CUS_Key, new Uri("pack://application:,,,/Resources/Share/CUSTOM/KBG-1-1.png"));
                 }
 
@@ -557,14 +553,14 @@ namespace Main
             {
                 CUS_Key.HorizontalContentAlignment = HorizontalAlignment.Center;
                 CUS_Key.Padding = new Thickness(0, 30, 0, 0);
-                if (Planning[1] == "Key down")
+                if (Fields[1] == "Key down")
                 {
-                    CUS_Key.Content = Planning[0];
+                    CUS_Key.Content = Fields[0];
                     LabelSet.BackGround(CUS_Key, new Uri("pack://application:,,,/Resources/Share/CUSTOM/MBG-1-2.png"));
                 }
-                else if (Planning[1] == "Key up")
+                else if (Fields[1] == "Key up")
                 {
-                    CUS_Key.Content = Planning[0];
+                    CUS_Key.Content = Fields[0];
                     LabelSet.BackGround(CUS_Key, new Uri("pack://application:,,,/Resources/Share/CUSTOM/MBG-1-1.png"));
                 }
             }
@@ -687,7 +683,7 @@ namespace Main
 
         private IntPtr WndProc(IntPtr hwnd, int Msg, IntPtr wParam, IntPtr lParam, ref bool handled)
         {
-            if (Msg == 0x0219) //WM_DEVICECHANGE
+            if (Msg == Win32Sets.WM_DEVICECHANGE)
             {
                 int CMD = wParam.ToInt32();
                 if (CMD == 7)
@@ -707,24 +703,23 @@ namespace Main
                     m_bIsDevicePluged = !m_bIsDevicePluged;
                 }
             }
-            else if (Msg == 0x00FF)  //WM_INPUT
+            else if (Msg == Win32Sets.WM_INPUT)
             {
-                uint RIDTag = 0;
+                uint nameSize = 0;
 
                 ArrayList[] InputDataBuffer = Rawinput.GetRawData(lParam);
                 DeviceID.GetDeviceRawInputPID(InputDataBuffer);
 
-                // The first call passes no buffer, so RIDTag receives the required size. The
-                // second call fills a buffer of that size with the device name (0x20000007 is
-                // RIDI_DEVICENAME).
-                Rawinput.GetRawInputDeviceInfo((IntPtr)InputDataBuffer[0][2], 0x20000007, IntPtr.Zero, ref RIDTag);  //RIDI_DEVICENAME
-                IntPtr v_pu = Marshal.AllocHGlobal((int)RIDTag);
-                Rawinput.GetRawInputDeviceInfo((IntPtr)InputDataBuffer[0][2], 0x20000007, v_pu, ref RIDTag);
-                string dd = Marshal.PtrToStringAnsi(v_pu);
-                Marshal.FreeHGlobal(v_pu);
+                // The first call passes no buffer, so nameSize receives the required size. The
+                // second call fills a buffer of that size with the device name.
+                Rawinput.GetRawInputDeviceInfo((IntPtr)InputDataBuffer[0][2], Rawinput.RIDI_DEVICENAME, IntPtr.Zero, ref nameSize);
+                IntPtr nameBuffer = Marshal.AllocHGlobal((int)nameSize);
+                Rawinput.GetRawInputDeviceInfo((IntPtr)InputDataBuffer[0][2], Rawinput.RIDI_DEVICENAME, nameBuffer, ref nameSize);
+                string deviceName = Marshal.PtrToStringAnsi(nameBuffer);
+                Marshal.FreeHGlobal(nameBuffer);
                 // Only input whose device path contains this product's PID and VID reaches
                 // GetDeviceRawData. The recording below still sees input from every device.
-                if (dd.Contains("_" + DeviceID.PIDAry[0]) && dd.Contains("_" + DeviceID.VIDAry[0]))
+                if (deviceName.Contains("_" + DeviceID.PIDAry[0]) && deviceName.Contains("_" + DeviceID.VIDAry[0]))
                 {
                     // Types 0 and 1 are passed over here; only type 2 is handed to
                     // GetDeviceRawData.
@@ -740,7 +735,7 @@ namespace Main
                             break;
                     }
                 }
-                if (Msg == 0x00FF)
+                if (Msg == Win32Sets.WM_INPUT)
                 {
                     // Macro recording runs only while the cursor is over the recording area. Mouse
                     // buttons are taken only over mouse_CUS, so clicks elsewhere in the editor are

@@ -85,24 +85,24 @@ namespace Main
         /// </summary>
         int CheckLeftButton()
         {
-            int max = 0;
-            if (LKEY_N.Content.ToString() == "Left Click") max++; if (RKEY_N.Content.ToString() == "Left Click") max++;
-            if (MKEY_N.Content.ToString() == "Left Click") max++; if (KEY4_N.Content.ToString() == "Left Click") max++;
-            if (KEY5_N.Content.ToString() == "Left Click") max++; if (ROLLR_N.Content.ToString() == "Left Click") max++;
-            if (KEYDPI_N.Content.ToString() == "Left Click") max++; if (KEYAIM_N.Content.ToString() == "Left Click") max++;
-            if (ROLLL_N.Content.ToString() == "Left Click") max++; if (TILTL_N.Content.ToString() == "Left Click") max++;
-            if (TILTR_N.Content.ToString() == "Left Click") max++;
-            if (max <= 1)
+            int count = 0;
+            if (LKEY_N.Content.ToString() == "Left Click") count++; if (RKEY_N.Content.ToString() == "Left Click") count++;
+            if (MKEY_N.Content.ToString() == "Left Click") count++; if (KEY4_N.Content.ToString() == "Left Click") count++;
+            if (KEY5_N.Content.ToString() == "Left Click") count++; if (ROLLR_N.Content.ToString() == "Left Click") count++;
+            if (KEYDPI_N.Content.ToString() == "Left Click") count++; if (KEYAIM_N.Content.ToString() == "Left Click") count++;
+            if (ROLLL_N.Content.ToString() == "Left Click") count++; if (TILTL_N.Content.ToString() == "Left Click") count++;
+            if (TILTR_N.Content.ToString() == "Left Click") count++;
+            if (count <= 1)
             {
                 WarningDialog1Text.Text = "Please set 'Left Click' to other button!";
                 WarngingDialog.Visibility = Visibility.Visible;
                 Dialog1.Visibility = Visibility.Visible;
                 Dialog2.Visibility = Visibility.Hidden;
-                return max;
+                return count;
             }
             else
             {
-                return max;
+                return count;
             }
         }
 
@@ -374,7 +374,7 @@ namespace Main
                             NotifyIconObject.HideBalloonTooltip();
 
 							// Unlike 0xA2, the level byte is used whole here, not masked.
-							byte NewDPILevel = (byte)(bData[2]);
+							byte NewDPILevel = bData[2];
                             ProfileData[Define.Profile][Define.DPILEVEL] = (byte)(0x40 | NewDPILevel);
                             
                             // Each DPI level takes two bytes after DPI1. Level 3 writes DPI1+6 and

@@ -21,25 +21,25 @@ namespace Main {
         /// </summary>
         private byte buttonNo_Ui2Real(String UiName) {
             if (UiName.Equals("LKEY"))
-                return (byte)0;
+                return 0;
             if (UiName.Equals("RKEY"))
-                return (byte)1;
+                return 1;
             if (UiName.Equals("MKEY"))
-                return (byte)2;
+                return 2;
             if (UiName.Equals("KEY4"))
-                return (byte)3;
+                return 3;
             if (UiName.Equals("KEY5"))
-                return (byte)4;
+                return 4;
             if (UiName.Equals("ROLLR"))
-                return (byte)12;
+                return 12;
             if (UiName.Equals("KEYDPI"))
-                return (byte)6;
+                return 6;
             if (UiName.Equals("KEYAIM"))
-                return (byte)5;
+                return 5;
             if (UiName.Equals("ROLLL"))
-                return (byte)13;
+                return 13;
             if (UiName.Equals("TILTR"))
-                return (byte)8;
+                return 8;
             return UiName.Equals("TILTL") ? (byte)9 : (byte)255;
         }
 
@@ -703,7 +703,7 @@ namespace Main {
                             var path = Define.MYCUSTOM + KeyName.Content + ".M";
                             var allLines = File.ReadAllLines(path);
                             // The second-to-last line of the macro file is taken as the icon URI.
-                            // For a 10-line file this is allAlines[8]. A file with fewer than two
+                            // For a 10-line file this is allLines[8]. A file with fewer than two
                             // lines throws here, and the catch below then keeps the macro name but
                             // uses the default icon.
                             uri = allLines[allLines.Length - 2];
@@ -781,10 +781,10 @@ namespace Main {
             // The first LED set is selected, so the speed conversions start on their unscaled
             // path.
             m_nSelLed = 0;
-            m_LEDParms[0] = new byte[6];
-            m_LEDParms[1] = new byte[6];
-            m_LEDParms[2] = new byte[6];
-            m_LEDParms[3] = new byte[6];
+            m_LEDParms[0] = new byte[C_SZ_UI_LEDPARMS];
+            m_LEDParms[1] = new byte[C_SZ_UI_LEDPARMS];
+            m_LEDParms[2] = new byte[C_SZ_UI_LEDPARMS];
+            m_LEDParms[3] = new byte[C_SZ_UI_LEDPARMS];
         }
 
         /// <summary>
