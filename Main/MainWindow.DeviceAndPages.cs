@@ -127,7 +127,7 @@ namespace Main
                 NoDevice.Visibility = Visibility.Visible;
                 PowerOnDevice.Visibility = Visibility.Hidden;
                 m_bIsDeviceReady = false;
-                m_bIsDevicePluged = false;
+                m_bIsDevicePlugged = false;
                 return;
             }
 

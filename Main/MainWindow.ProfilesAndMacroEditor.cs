@@ -115,7 +115,7 @@ namespace Main
             {
                 ProfileData[Define.Profile][i] = Properties.Resources.ProfileDefault[i];
             }
-            this.loadDPISettins();
+            this.loadDPISettings();
             ProfileData[Define.Profile][Define.POLLING] = Properties.Resources.ProfileDefault[Define.POLLING];
             ProfileData[Define.Profile][Define.RF_POLLING] = Properties.Resources.ProfileDefault[Define.RF_POLLING];
             this.loadPollingRateSettings();

@@ -112,7 +112,7 @@ namespace Main
                 PS_1.Visibility = Visibility.Visible;
                 // Reloads so the sliders reflect the current profile's bytes whenever this tab is
                 // opened.
-                loadDPISettins();
+                loadDPISettings();
             }
             else if (Profile_child.SelectedIndex == 1)
             {
@@ -475,7 +475,7 @@ namespace Main
                 for (int index = Define.DPILEVEL; index <= Define.DPI4 + 1; index++)
                     ProfileData[Define.Profile][index] = Properties.Resources.ProfileDefault[index];
 
-                loadDPISettins();
+                loadDPISettings();
             }
             else if (btn == "POLLINGRESET")
             {

@@ -134,7 +134,7 @@ namespace Main
         }
         #region Code-initComponent
 
-        private void loadDPISettins()
+        private void loadDPISettings()
         {
 
 #region orig_code_2017_09_14
@@ -694,13 +694,13 @@ namespace Main
                         // change notification has arrived.
                         if (StartListDevice.IsEnabled)
                             StartListDevice.Stop();
-                        if (m_bIsDevicePluged)
+                        if (m_bIsDevicePlugged)
                             StartListDevice_Tick(null, null);
                     }
                     // The flag flips on every DBT_DEVNODES_CHANGED (wParam 7), so the device list
                     // is rebuilt only on every second notification. It also flips during a
                     // firmware update, when listing is skipped.
-                    m_bIsDevicePluged = !m_bIsDevicePluged;
+                    m_bIsDevicePlugged = !m_bIsDevicePlugged;
                 }
             }
             else if (Msg == Win32Sets.WM_INPUT)

@@ -74,7 +74,7 @@ namespace Main
         int m_LEDUISelectPos;
 
         Point m_ColorXY;
-        bool m_bIsDevicePluged;
+        bool m_bIsDevicePlugged;
         bool m_bIsDeviceReady;
         FrameworkElement m_draggedSource;
 
@@ -392,7 +392,7 @@ namespace Main
                             // Writes the level byte into the current profile's block so it matches
                             // ProfileData.
                             IcGM.writeMemoryByte(IcGM.getCurrentProfileAddress() + Define.DPILEVEL, ProfileData[Define.Profile][Define.DPILEVEL],false);
-                            loadDPISettins();
+                            loadDPISettings();
                             break;
                         }
                     }

@@ -958,7 +958,7 @@ namespace Main {
                     Profile3.IsChecked = true;
                     break;
             }
-            loadDPISettins();
+            loadDPISettings();
             loadPollingRateSettings();
             AIM_Slider.Value = ProfileData[Define.Profile][Define.DPI_SNIPER_X];
             // Only 0x80 counts as angle snapping on. Every other value shows it as off.
