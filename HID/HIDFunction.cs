@@ -30,11 +30,11 @@ namespace HID
         internal static NativeMethods.HIDD_ATTRIBUTES Attributes;
         internal static ArrayList DeviceVID = new ArrayList();
         internal static ArrayList DevicePID = new ArrayList();
-        internal static ArrayList DeviceSN = new ArrayList();
+        internal static ArrayList DeviceVersion = new ArrayList();
         internal static ArrayList DeviceName = new ArrayList();
         internal static ArrayList DeviceMName = new ArrayList();
         private static IntPtr PreparsedData = IntPtr.Zero;
-        private static NativeMethods.HIDD_ATTRIBUTES CompareDevice = new NativeMethods.HIDD_ATTRIBUTES();
+        private static NativeMethods.HIDD_ATTRIBUTES DeviceAttributes = new NativeMethods.HIDD_ATTRIBUTES();
 
 
         /// <summary>
@@ -150,7 +150,7 @@ namespace HID
             {
                 // The return value is not used. The call is made so that it fills OpenCapabilities
                 // for the report-length test below.
-                CompareDevice = GetDevice(DevicePaths[i],  2);
+                DeviceAttributes = GetDevice(DevicePaths[i],  2);
 
                 // Only interfaces whose input report is 64 or 37 bytes long are kept. If the
                 // handle does not open, the capabilities stay zeroed and the path is dropped.
@@ -174,7 +174,7 @@ namespace HID
 
             DeviceVID.Clear();
             DevicePID.Clear();
-            DeviceSN.Clear();
+            DeviceVersion.Clear();
             DeviceName.Clear();
             DeviceMName.Clear();
 
@@ -209,12 +209,12 @@ namespace HID
             {
                 // Mode 1 also appends the product and maker names, which keeps DeviceName and
                 // DeviceMName in step with the ID lists.
-                CompareDevice = GetDevice(ConfigPaths[i], 1);
-                DeviceVID.Add(CompareDevice.VendorID);
-                DevicePID.Add(CompareDevice.ProductID);
-                DeviceSN.Add(CompareDevice.VersionNumber);
+                DeviceAttributes = GetDevice(ConfigPaths[i], 1);
+                DeviceVID.Add(DeviceAttributes.VendorID);
+                DevicePID.Add(DeviceAttributes.ProductID);
+                DeviceVersion.Add(DeviceAttributes.VersionNumber);
             }            
-            return new ArrayList[7] { ConfigPaths, DeviceName, DeviceMName, DeviceVID, DevicePID, DeviceSN, Mi00Paths };
+            return new ArrayList[7] { ConfigPaths, DeviceName, DeviceMName, DeviceVID, DevicePID, DeviceVersion, Mi00Paths };
         }
         
         //取得裝置代碼
@@ -317,7 +317,7 @@ namespace HID
             DeviceMName.RemoveAt(Address);
             DeviceVID.RemoveAt(Address);
             DevicePID.RemoveAt(Address);
-            DeviceSN.RemoveAt(Address);
+            DeviceVersion.RemoveAt(Address);
         }
 
     }
