@@ -8,17 +8,17 @@ namespace HID
 
 		private static string Datax;
 
-		[global::System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "GetRawInputData", CharSet = global::System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
-		[return: global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.I4)]
+		[System.Runtime.InteropServices.DllImport("User32.dll", EntryPoint = "GetRawInputData", CharSet = System.Runtime.InteropServices.CharSet.Ansi, SetLastError = true)]
+		[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.I4)]
 		private unsafe static extern int GetRawInputData(void* hRawInput, uint uiCommand, byte* pData, uint* pcbSize, uint cbSizeHeader);
 
-		[global::System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetSystemDefaultLangID")]
+		[System.Runtime.InteropServices.DllImport("kernel32.dll", EntryPoint = "GetSystemDefaultLangID")]
 		private static extern ushort GetSystemDefaultLangID();
 
 		public static short GetIMELan()
 		{
-			global::System.Windows.Forms.InputLanguageCollection installedInputLanguages = global::System.Windows.Forms.InputLanguage.InstalledInputLanguages;
-			return (short)(int)global::System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
+			System.Windows.Forms.InputLanguageCollection installedInputLanguages = System.Windows.Forms.InputLanguage.InstalledInputLanguages;
+			return (short)(int)System.Windows.Forms.InputLanguage.CurrentInputLanguage.Handle;
 		}
 
 		/// <summary>
@@ -29,8 +29,8 @@ namespace HID
 		public static void StartRecord(int Count)
 		{
 			Macro.MacroCount = Count;
-			global::System.Windows.Forms.InputLanguageCollection installedInputLanguages = global::System.Windows.Forms.InputLanguage.InstalledInputLanguages;
-			global::System.Windows.Forms.InputLanguage currentInputLanguage = global::System.Windows.Forms.InputLanguage.CurrentInputLanguage;
+			System.Windows.Forms.InputLanguageCollection installedInputLanguages = System.Windows.Forms.InputLanguage.InstalledInputLanguages;
+			System.Windows.Forms.InputLanguage currentInputLanguage = System.Windows.Forms.InputLanguage.CurrentInputLanguage;
 			// The handle of the current input language is passed on. The low 16 bits of that
 			// handle are kept as lan.
 			Macro.LanguageSelect(currentInputLanguage.Handle);
@@ -63,9 +63,9 @@ namespace HID
 		/// </summary>
 		public static void initKeyDatax()
 		{
-			Macro.KeyboardDatax[0] = new global::System.Collections.ArrayList();
-			Macro.KeyboardDatax[1] = new global::System.Collections.ArrayList();
-			Macro.KeyboardDatax[2] = new global::System.Collections.ArrayList();
+			Macro.KeyboardDatax[0] = new System.Collections.ArrayList();
+			Macro.KeyboardDatax[1] = new System.Collections.ArrayList();
+			Macro.KeyboardDatax[2] = new System.Collections.ArrayList();
 			Macro.KeyboardDatax[0].Add(0);
 			Macro.KeyboardDatax[0].Add(0);
 			Macro.KeyboardDatax[0].Add(0);
@@ -481,7 +481,7 @@ namespace HID
 		/// event or a repeat of the previous event gives a Macrox with its fields left at their
 		/// defaults. Only recorded steps increment MacroCount.
 		/// </summary>
-		public static Macro.Macrox RecordMacro(global::System.Collections.ArrayList[] KeyboardData)
+		public static Macro.Macrox RecordMacro(System.Collections.ArrayList[] KeyboardData)
 		{
 			if (KeyboardData == null)
 			{
@@ -490,12 +490,12 @@ namespace HID
 			// Only events whose first flag at index 1 of row 0 equals 1 are treated as keyboard
 			// input. Row 2 holds the key fields: [1] flags, [2] scan code, [3] the second code,
 			// [5] virtual key.
-			if (global::System.Convert.ToInt32(KeyboardData[0][1]) == 1)
+			if (Convert.ToInt32(KeyboardData[0][1]) == 1)
 			{
 				// A virtual key of 255 with scan code 46 returns an empty step. It does not update
 				// the stored previous input, so the next event is still compared against the older
 				// data.
-				if (global::System.Convert.ToInt32(KeyboardData[2][5]) == 255 && global::System.Convert.ToInt32(KeyboardData[2][2]) == 46)
+				if (Convert.ToInt32(KeyboardData[2][5]) == 255 && Convert.ToInt32(KeyboardData[2][2]) == 46)
 				{
 					return new Macro.Macrox();
 				}
@@ -503,19 +503,19 @@ namespace HID
 				// This is the repeat filter. A step is recorded only when at least one of fields 1
 				// through 5 in row 2 differs from the last stored keyboard data, so a key held
 				// down and auto-repeating adds no new steps. Field 0 is not compared.
-				if (global::System.Convert.ToInt32(KeyboardData[2][1]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[2][1]) || global::System.Convert.ToInt32(KeyboardData[2][2]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[2][2]) || global::System.Convert.ToInt32(KeyboardData[2][3]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[2][3]) || global::System.Convert.ToInt32(KeyboardData[2][4]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[2][4]) || global::System.Convert.ToInt32(KeyboardData[2][5]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[2][5]))
+				if (Convert.ToInt32(KeyboardData[2][1]) != Convert.ToInt32(Macro.KeyboardDatax[2][1]) || Convert.ToInt32(KeyboardData[2][2]) != Convert.ToInt32(Macro.KeyboardDatax[2][2]) || Convert.ToInt32(KeyboardData[2][3]) != Convert.ToInt32(Macro.KeyboardDatax[2][3]) || Convert.ToInt32(KeyboardData[2][4]) != Convert.ToInt32(Macro.KeyboardDatax[2][4]) || Convert.ToInt32(KeyboardData[2][5]) != Convert.ToInt32(Macro.KeyboardDatax[2][5]))
 				{
 					// The arguments are passed as (virtual key, scan code, flags, second code).
 					// The returned entry is read as [0] button name, [1] hex key value, [2] visual
 					// code, [3] key code.
-					string[] array = Macro.ReturnKeyboardHScanCode(global::System.Convert.ToInt32(KeyboardData[2][5]), global::System.Convert.ToInt32(KeyboardData[2][2]), global::System.Convert.ToInt32(KeyboardData[2][1]), global::System.Convert.ToInt32(KeyboardData[2][3]));
+					string[] array = Macro.ReturnKeyboardHScanCode(Convert.ToInt32(KeyboardData[2][5]), Convert.ToInt32(KeyboardData[2][2]), Convert.ToInt32(KeyboardData[2][1]), Convert.ToInt32(KeyboardData[2][3]));
 					macrox.VisualKcode = KeyboardData[2][5].ToString();
 					macrox.Kcode = array[3];
 					macrox.Button = array[0];
 					// For Ctrl, Shift and Alt (virtual keys 17, 16, 18), the generic virtual key
 					// is replaced with the entry's own visual code. Both branches assign the same
 					// value, so the left/right name check does not change the result.
-					if (global::System.Convert.ToInt32(KeyboardData[2][5]) == 17)
+					if (Convert.ToInt32(KeyboardData[2][5]) == 17)
 					{
 						if (macrox.Button == "L-Ctrl")
 						{
@@ -526,7 +526,7 @@ namespace HID
 							macrox.VisualKcode = array[2];
 						}
 					}
-					if (global::System.Convert.ToInt32(KeyboardData[2][5]) == 16)
+					if (Convert.ToInt32(KeyboardData[2][5]) == 16)
 					{
 						if (macrox.Button == "L-Shift")
 						{
@@ -537,7 +537,7 @@ namespace HID
 							macrox.VisualKcode = array[2];
 						}
 					}
-					if (global::System.Convert.ToInt32(KeyboardData[2][5]) == 18)
+					if (Convert.ToInt32(KeyboardData[2][5]) == 18)
 					{
 						if (macrox.Button == "L-Alt")
 						{
@@ -551,25 +551,25 @@ namespace HID
 					// The entry's hex value at [1] is parsed as a byte and passed to GetKeyData.
 					// If the flags are not 0 to 5 and the virtual key is not 243 or 244,
 					// the array from ReturnKeyboardHScanCode is kept as it is.
-					if (global::System.Convert.ToInt32(KeyboardData[2][5]) == 243 || global::System.Convert.ToInt32(KeyboardData[2][5]) == 244)
+					if (Convert.ToInt32(KeyboardData[2][5]) == 243 || Convert.ToInt32(KeyboardData[2][5]) == 244)
 					{
-						array = Macro.GetKeyData(global::System.Convert.ToByte(array[1], 16));
+						array = Macro.GetKeyData(Convert.ToByte(array[1], 16));
 					}
-					else if (global::System.Convert.ToInt32(KeyboardData[2][1]) == 0 || global::System.Convert.ToInt32(KeyboardData[2][1]) == 4)
+					else if (Convert.ToInt32(KeyboardData[2][1]) == 0 || Convert.ToInt32(KeyboardData[2][1]) == 4)
 					{
-						array = Macro.GetKeyData(global::System.Convert.ToByte(array[1], 16));
+						array = Macro.GetKeyData(Convert.ToByte(array[1], 16));
 					}
-					else if (global::System.Convert.ToInt32(KeyboardData[2][1]) == 1 || global::System.Convert.ToInt32(KeyboardData[2][1]) == 3 || global::System.Convert.ToInt32(KeyboardData[2][1]) == 5)
+					else if (Convert.ToInt32(KeyboardData[2][1]) == 1 || Convert.ToInt32(KeyboardData[2][1]) == 3 || Convert.ToInt32(KeyboardData[2][1]) == 5)
 					{
 						// With flags 1, 3 or 5 (a release), 128 is added to the parsed value before
 						// the byte conversion. For example, "1E" becomes 30 + 128 = 158. Convert.ToByte
 						// throws OverflowException if the sum is above 255, which happens for any
 						// hex value of 0x80 or more.
-						array = Macro.GetKeyData(global::System.Convert.ToByte(global::System.Convert.ToInt32(array[1], 16) + 128));
+						array = Macro.GetKeyData(Convert.ToByte(Convert.ToInt32(array[1], 16) + 128));
 					}
-					else if (global::System.Convert.ToInt32(KeyboardData[2][1]) == 2)
+					else if (Convert.ToInt32(KeyboardData[2][1]) == 2)
 					{
-						array = Macro.GetKeyData(global::System.Convert.ToByte(array[1], 16));
+						array = Macro.GetKeyData(Convert.ToByte(array[1], 16));
 					}
 					// An empty or null name means there is no matching key entry. The step is
 					// returned without No, Action or Delay, and MacroCount is not advanced. Even
@@ -611,15 +611,15 @@ namespace HID
 			// A mouse event is one where the keyboard flag is 0 and the mouse button field in row
 			// 1, index 1, is non-zero. Any other combination falls through and returns an empty
 			// step.
-			if (global::System.Convert.ToInt32(KeyboardData[0][1]) == 0 && global::System.Convert.ToInt32(KeyboardData[1][1]) != 0)
+			if (Convert.ToInt32(KeyboardData[0][1]) == 0 && Convert.ToInt32(KeyboardData[1][1]) != 0)
 			{
 				Macro.Macrox macrox2 = new Macro.Macrox();
 				// A mouse step is recorded when the button field or field 2 differs from the
 				// previous input. It is also always recorded when field 0 of row 1 is non-zero,
 				// even if nothing else changed.
-				if (global::System.Convert.ToInt32(KeyboardData[1][1]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[1][1]) || global::System.Convert.ToInt32(KeyboardData[1][2]) != global::System.Convert.ToInt32(Macro.KeyboardDatax[1][2]) || global::System.Convert.ToInt32(KeyboardData[1][0]) != 0)
+				if (Convert.ToInt32(KeyboardData[1][1]) != Convert.ToInt32(Macro.KeyboardDatax[1][1]) || Convert.ToInt32(KeyboardData[1][2]) != Convert.ToInt32(Macro.KeyboardDatax[1][2]) || Convert.ToInt32(KeyboardData[1][0]) != 0)
 				{
-					string[] mouseData = Macro.GetMouseData(global::System.Convert.ToInt32(KeyboardData[1][1]), global::System.Convert.ToInt32(KeyboardData[1][0]));
+					string[] mouseData = Macro.GetMouseData(Convert.ToInt32(KeyboardData[1][1]), Convert.ToInt32(KeyboardData[1][0]));
 					// A null action from GetMouseData means the event has no mapping. In that case
 					// the step is dropped, but the input is still remembered.
 					if (mouseData[1] == null)
@@ -664,453 +664,453 @@ namespace HID
 		/// </summary>
 		public static int GetKeyCode(int ScanCode, string C)
 		{
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B04[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B04[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B04[3], 16);
+				return Convert.ToInt32(Macro.B04[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B59[1], 16) && C == Macro.B59[0])
+			if (ScanCode == Convert.ToInt32(Macro.B59[1], 16) && C == Macro.B59[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B59[3], 16);
+				return Convert.ToInt32(Macro.B59[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B5A[1], 16) && C == Macro.B5A[0])
+			if (ScanCode == Convert.ToInt32(Macro.B5A[1], 16) && C == Macro.B5A[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B5A[3], 16);
+				return Convert.ToInt32(Macro.B5A[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B5B[1], 16) && C == Macro.B5B[0])
+			if (ScanCode == Convert.ToInt32(Macro.B5B[1], 16) && C == Macro.B5B[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B5B[3], 16);
+				return Convert.ToInt32(Macro.B5B[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B5C[1], 16) && C == Macro.B5C[0])
+			if (ScanCode == Convert.ToInt32(Macro.B5C[1], 16) && C == Macro.B5C[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B5C[3], 16);
+				return Convert.ToInt32(Macro.B5C[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B5D[1], 16) && C == Macro.B5D[0])
+			if (ScanCode == Convert.ToInt32(Macro.B5D[1], 16) && C == Macro.B5D[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B5D[3], 16);
+				return Convert.ToInt32(Macro.B5D[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B5E[1], 16) && C == Macro.B5E[0])
+			if (ScanCode == Convert.ToInt32(Macro.B5E[1], 16) && C == Macro.B5E[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B5E[3], 16);
+				return Convert.ToInt32(Macro.B5E[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B5F[1], 16) && C == Macro.B5F[0])
+			if (ScanCode == Convert.ToInt32(Macro.B5F[1], 16) && C == Macro.B5F[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B5F[3], 16);
+				return Convert.ToInt32(Macro.B5F[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B60[1], 16) && C == Macro.B60[0])
+			if (ScanCode == Convert.ToInt32(Macro.B60[1], 16) && C == Macro.B60[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B60[3], 16);
+				return Convert.ToInt32(Macro.B60[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B61[1], 16) && C == Macro.B61[0])
+			if (ScanCode == Convert.ToInt32(Macro.B61[1], 16) && C == Macro.B61[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B61[3], 16);
+				return Convert.ToInt32(Macro.B61[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B62[1], 16) && C == Macro.B62[0])
+			if (ScanCode == Convert.ToInt32(Macro.B62[1], 16) && C == Macro.B62[0])
 			{
-				return global::System.Convert.ToInt32(Macro.B62[3], 16);
+				return Convert.ToInt32(Macro.B62[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B05[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B05[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B05[3], 16);
+				return Convert.ToInt32(Macro.B05[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B06[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B06[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B06[3], 16);
+				return Convert.ToInt32(Macro.B06[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B07[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B07[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B07[3], 16);
+				return Convert.ToInt32(Macro.B07[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B08[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B08[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B08[3], 16);
+				return Convert.ToInt32(Macro.B08[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B09[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B09[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B09[3], 16);
+				return Convert.ToInt32(Macro.B09[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B0A[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B0A[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B0A[3], 16);
+				return Convert.ToInt32(Macro.B0A[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B0B[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B0B[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B0B[3], 16);
+				return Convert.ToInt32(Macro.B0B[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B0C[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B0C[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B0C[3], 16);
+				return Convert.ToInt32(Macro.B0C[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B0D[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B0D[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B0D[3], 16);
+				return Convert.ToInt32(Macro.B0D[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B0E[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B0E[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B0E[3], 16);
+				return Convert.ToInt32(Macro.B0E[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B0F[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B0F[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B0F[3], 16);
+				return Convert.ToInt32(Macro.B0F[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B10[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B10[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B10[3], 16);
+				return Convert.ToInt32(Macro.B10[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B11[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B11[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B11[3], 16);
+				return Convert.ToInt32(Macro.B11[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B12[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B12[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B12[3], 16);
+				return Convert.ToInt32(Macro.B12[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B13[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B13[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B13[3], 16);
+				return Convert.ToInt32(Macro.B13[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B14[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B14[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B14[3], 16);
+				return Convert.ToInt32(Macro.B14[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B15[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B15[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B15[3], 16);
+				return Convert.ToInt32(Macro.B15[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B16[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B16[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B16[3], 16);
+				return Convert.ToInt32(Macro.B16[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B17[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B17[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B17[3], 16);
+				return Convert.ToInt32(Macro.B17[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B18[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B18[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B18[3], 16);
+				return Convert.ToInt32(Macro.B18[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B19[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B19[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B19[3], 16);
+				return Convert.ToInt32(Macro.B19[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B1A[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B1A[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B1A[3], 16);
+				return Convert.ToInt32(Macro.B1A[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B1B[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B1B[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B1B[3], 16);
+				return Convert.ToInt32(Macro.B1B[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B1C[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B1C[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B1C[3], 16);
+				return Convert.ToInt32(Macro.B1C[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B1D[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B1D[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B1D[3], 16);
+				return Convert.ToInt32(Macro.B1D[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B1E[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B1E[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B1E[3], 16);
+				return Convert.ToInt32(Macro.B1E[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B1F[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B1F[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B1F[3], 16);
+				return Convert.ToInt32(Macro.B1F[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B20[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B20[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B20[3], 16);
+				return Convert.ToInt32(Macro.B20[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B21[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B21[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B21[3], 16);
+				return Convert.ToInt32(Macro.B21[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B22[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B22[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B22[3], 16);
+				return Convert.ToInt32(Macro.B22[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B23[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B23[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B23[3], 16);
+				return Convert.ToInt32(Macro.B23[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B24[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B24[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B24[3], 16);
+				return Convert.ToInt32(Macro.B24[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B25[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B25[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B25[3], 16);
+				return Convert.ToInt32(Macro.B25[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B26[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B26[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B26[3], 16);
+				return Convert.ToInt32(Macro.B26[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B27[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B27[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B27[3], 16);
+				return Convert.ToInt32(Macro.B27[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B28[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B28[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B28[3], 16);
+				return Convert.ToInt32(Macro.B28[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B29[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B29[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B29[3], 16);
+				return Convert.ToInt32(Macro.B29[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B2A[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B2A[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B2A[3], 16);
+				return Convert.ToInt32(Macro.B2A[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B2B[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B2B[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B2B[3], 16);
+				return Convert.ToInt32(Macro.B2B[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B2C[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B2C[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B2C[3], 16);
+				return Convert.ToInt32(Macro.B2C[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B2D[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B2D[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B2D[3], 16);
+				return Convert.ToInt32(Macro.B2D[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B2E[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B2E[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B2E[3], 16);
+				return Convert.ToInt32(Macro.B2E[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B2F[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B2F[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B2F[3], 16);
+				return Convert.ToInt32(Macro.B2F[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B30[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B30[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B30[3], 16);
+				return Convert.ToInt32(Macro.B30[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B31[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B31[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B31[3], 16);
+				return Convert.ToInt32(Macro.B31[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B33[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B33[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B33[3], 16);
+				return Convert.ToInt32(Macro.B33[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B34[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B34[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B34[3], 16);
+				return Convert.ToInt32(Macro.B34[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B35[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B35[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B35[3], 16);
+				return Convert.ToInt32(Macro.B35[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B36[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B36[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B36[3], 16);
+				return Convert.ToInt32(Macro.B36[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B37[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B37[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B37[3], 16);
+				return Convert.ToInt32(Macro.B37[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B38[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B38[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B38[3], 16);
+				return Convert.ToInt32(Macro.B38[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B39[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B39[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B39[3], 16);
+				return Convert.ToInt32(Macro.B39[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B3A[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B3A[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B3A[3], 16);
+				return Convert.ToInt32(Macro.B3A[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B3B[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B3B[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B3B[3], 16);
+				return Convert.ToInt32(Macro.B3B[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B3C[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B3C[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B3C[3], 16);
+				return Convert.ToInt32(Macro.B3C[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B3D[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B3D[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B3D[3], 16);
+				return Convert.ToInt32(Macro.B3D[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B3E[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B3E[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B3E[3], 16);
+				return Convert.ToInt32(Macro.B3E[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B3F[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B3F[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B3F[3], 16);
+				return Convert.ToInt32(Macro.B3F[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B40[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B40[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B40[3], 16);
+				return Convert.ToInt32(Macro.B40[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B41[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B41[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B41[3], 16);
+				return Convert.ToInt32(Macro.B41[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B42[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B42[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B42[3], 16);
+				return Convert.ToInt32(Macro.B42[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B43[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B43[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B43[3], 16);
+				return Convert.ToInt32(Macro.B43[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B44[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B44[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B44[3], 16);
+				return Convert.ToInt32(Macro.B44[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B45[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B45[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B45[3], 16);
+				return Convert.ToInt32(Macro.B45[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B46[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B46[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B46[3], 16);
+				return Convert.ToInt32(Macro.B46[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B47[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B47[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B47[3], 16);
+				return Convert.ToInt32(Macro.B47[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B48[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B48[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B48[3], 16);
+				return Convert.ToInt32(Macro.B48[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B49[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B49[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B49[3], 16);
+				return Convert.ToInt32(Macro.B49[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B4A[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B4A[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B4A[3], 16);
+				return Convert.ToInt32(Macro.B4A[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B4B[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B4B[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B4B[3], 16);
+				return Convert.ToInt32(Macro.B4B[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B4C[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B4C[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B4C[3], 16);
+				return Convert.ToInt32(Macro.B4C[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B4D[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B4D[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B4D[3], 16);
+				return Convert.ToInt32(Macro.B4D[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B4E[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B4E[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B4E[3], 16);
+				return Convert.ToInt32(Macro.B4E[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B4F[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B4F[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B4F[3], 16);
+				return Convert.ToInt32(Macro.B4F[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B50[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B50[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B50[3], 16);
+				return Convert.ToInt32(Macro.B50[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B51[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B51[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B51[3], 16);
+				return Convert.ToInt32(Macro.B51[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B52[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B52[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B52[3], 16);
+				return Convert.ToInt32(Macro.B52[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B53[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B53[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B53[3], 16);
+				return Convert.ToInt32(Macro.B53[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B54[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B54[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B54[3], 16);
+				return Convert.ToInt32(Macro.B54[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B55[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B55[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B55[3], 16);
+				return Convert.ToInt32(Macro.B55[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B56[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B56[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B56[3], 16);
+				return Convert.ToInt32(Macro.B56[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B57[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B57[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B57[3], 16);
+				return Convert.ToInt32(Macro.B57[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B58[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B58[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B58[3], 16);
+				return Convert.ToInt32(Macro.B58[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B63[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B63[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B63[3], 16);
+				return Convert.ToInt32(Macro.B63[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B64[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B64[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B64[3], 16);
+				return Convert.ToInt32(Macro.B64[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.B65[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.B65[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.B65[3], 16);
+				return Convert.ToInt32(Macro.B65[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BE01[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BE01[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BE01[3], 16);
+				return Convert.ToInt32(Macro.BE01[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BE11[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BE11[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BE11[3], 16);
+				return Convert.ToInt32(Macro.BE11[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BE21[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BE21[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BE21[3], 16);
+				return Convert.ToInt32(Macro.BE21[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BE31[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BE31[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BE31[3], 16);
+				return Convert.ToInt32(Macro.BE31[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BE41[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BE41[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BE41[3], 16);
+				return Convert.ToInt32(Macro.BE41[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BE51[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BE51[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BE51[3], 16);
+				return Convert.ToInt32(Macro.BE51[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BE61[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BE61[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BE61[3], 16);
+				return Convert.ToInt32(Macro.BE61[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BE71[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BE71[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BE71[3], 16);
+				return Convert.ToInt32(Macro.BE71[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BFF3[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BFF3[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BFF3[3], 16);
+				return Convert.ToInt32(Macro.BFF3[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BFF4[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BFF4[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BFF4[3], 16);
+				return Convert.ToInt32(Macro.BFF4[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BFF5[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BFF5[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BFF5[3], 16);
+				return Convert.ToInt32(Macro.BFF5[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BFF6[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BFF6[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BFF6[3], 16);
+				return Convert.ToInt32(Macro.BFF6[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BFF7[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BFF7[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BFF7[3], 16);
+				return Convert.ToInt32(Macro.BFF7[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BFF1[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BFF1[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BFF1[3], 16);
+				return Convert.ToInt32(Macro.BFF1[3], 16);
 			}
-			if (ScanCode == global::System.Convert.ToInt32(Macro.BFF2[1], 16))
+			if (ScanCode == Convert.ToInt32(Macro.BFF2[1], 16))
 			{
-				return global::System.Convert.ToInt32(Macro.BFF2[3], 16);
+				return Convert.ToInt32(Macro.BFF2[3], 16);
 			}
 			return 0;
 		}

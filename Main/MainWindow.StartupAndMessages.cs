@@ -266,17 +266,17 @@ namespace Main
 
             // Brightness always returns to the resource default, because it is not part of the
             // snapshot.
-            BrightBar.Value = brightValue_Real2Ui(global::Main.Properties.Resources.ProfileDefault[Define.LED_BRIGHT]);
+            BrightBar.Value = brightValue_Real2Ui(Properties.Resources.ProfileDefault[Define.LED_BRIGHT]);
             PULSE_ColorControl.ColorSliderValue = m_LEDUISelectPos;
             PULSE_ColorControl.ColorPosition = m_ColorXY;
         }
 
         private void resetLEDSettings()
         {
-            m_LEDParms[0][0] = global::Main.Properties.Resources.ProfileDefault[Define.LOGOLED];
-            m_LEDParms[0][1] = global::Main.Properties.Resources.ProfileDefault[Define.LED_LOGO_R];
-            m_LEDParms[0][2] = global::Main.Properties.Resources.ProfileDefault[Define.LED_LOGO_G];
-            m_LEDParms[0][3] = global::Main.Properties.Resources.ProfileDefault[Define.LED_LOGO_B];
+            m_LEDParms[0][0] = Properties.Resources.ProfileDefault[Define.LOGOLED];
+            m_LEDParms[0][1] = Properties.Resources.ProfileDefault[Define.LED_LOGO_R];
+            m_LEDParms[0][2] = Properties.Resources.ProfileDefault[Define.LED_LOGO_G];
+            m_LEDParms[0][3] = Properties.Resources.ProfileDefault[Define.LED_LOGO_B];
             m_LEDParms[0][4] = 0x0010;
             m_LEDParms[0][5] = 0x0008;
 
@@ -298,7 +298,7 @@ namespace Main
             {
                 SpeedBar.Value = rainbowSpeedValue_Real2Ui(m_LEDParms[m_nSelLed][5]);
             }
-            BrightBar.Value = brightValue_Real2Ui(global::Main.Properties.Resources.ProfileDefault[Define.LED_BRIGHT]);
+            BrightBar.Value = brightValue_Real2Ui(Properties.Resources.ProfileDefault[Define.LED_BRIGHT]);
         }
         #endregion
 

@@ -178,7 +178,7 @@ namespace Main
             string[] paths = Directory.GetFiles(Define.MYPROFILES, "*.P", SearchOption.AllDirectories);
             if (paths.Length == 0)
             {
-            			File.WriteAllBytes(Define.MYPROFILES + "Default" + ".P", global::Main.Properties.Resources.ProfileDefault);
+            			File.WriteAllBytes(Define.MYPROFILES + "Default" + ".P", Properties.Resources.ProfileDefault);
             			File.WriteAllLines(Define.MYPROFILES + "Default" + ".L", new string[] { "", "", "", "" });
             			paths = Directory.GetFiles(Define.MYPROFILES, "*.P", System.IO.SearchOption.AllDirectories);
             }
