@@ -499,7 +499,7 @@ namespace HID
 				{
 					return new Macro.Macrox();
 				}
-				Macro.Macrox macrox = new Macro.Macrox();
+				Macro.Macrox keyStep = new Macro.Macrox();
 				// This is the repeat filter. A step is recorded only when at least one of fields 1
 				// through 5 in row 2 differs from the last stored keyboard data, so a key held
 				// down and auto-repeating adds no new steps. Field 0 is not compared.
@@ -509,43 +509,43 @@ namespace HID
 					// The returned entry is read as [0] button name, [1] hex key value, [2] visual
 					// code, [3] key code.
 					string[] array = Macro.ReturnKeyboardHScanCode(Convert.ToInt32(KeyboardData[2][5]), Convert.ToInt32(KeyboardData[2][2]), Convert.ToInt32(KeyboardData[2][1]), Convert.ToInt32(KeyboardData[2][3]));
-					macrox.VisualKcode = KeyboardData[2][5].ToString();
-					macrox.Kcode = array[3];
-					macrox.Button = array[0];
+					keyStep.VisualKcode = KeyboardData[2][5].ToString();
+					keyStep.Kcode = array[3];
+					keyStep.Button = array[0];
 					// For Ctrl, Shift and Alt (virtual keys 17, 16, 18), the generic virtual key
 					// is replaced with the entry's own visual code. Both branches assign the same
 					// value, so the left/right name check does not change the result.
 					if (Convert.ToInt32(KeyboardData[2][5]) == 17)
 					{
-						if (macrox.Button == "L-Ctrl")
+						if (keyStep.Button == "L-Ctrl")
 						{
-							macrox.VisualKcode = array[2];
+							keyStep.VisualKcode = array[2];
 						}
 						else
 						{
-							macrox.VisualKcode = array[2];
+							keyStep.VisualKcode = array[2];
 						}
 					}
 					if (Convert.ToInt32(KeyboardData[2][5]) == 16)
 					{
-						if (macrox.Button == "L-Shift")
+						if (keyStep.Button == "L-Shift")
 						{
-							macrox.VisualKcode = array[2];
+							keyStep.VisualKcode = array[2];
 						}
 						else
 						{
-							macrox.VisualKcode = array[2];
+							keyStep.VisualKcode = array[2];
 						}
 					}
 					if (Convert.ToInt32(KeyboardData[2][5]) == 18)
 					{
-						if (macrox.Button == "L-Alt")
+						if (keyStep.Button == "L-Alt")
 						{
-							macrox.VisualKcode = array[2];
+							keyStep.VisualKcode = array[2];
 						}
 						else
 						{
-							macrox.VisualKcode = array[2];
+							keyStep.VisualKcode = array[2];
 						}
 					}
 					// The entry's hex value at [1] is parsed as a byte and passed to GetKeyData.
@@ -576,10 +576,10 @@ namespace HID
 					// so, the input is still stored below as the previous event.
 					if (array[0] == null || array[0] == "")
 					{
-						return macrox;
+						return keyStep;
 					}
-					macrox.Action = array[1];
-					macrox.No = Macro.MacroCount.ToString();
+					keyStep.Action = array[1];
+					keyStep.No = Macro.MacroCount.ToString();
 					// The first step (count 0) starts the stopwatch and has no delay. Each later
 					// step stores the milliseconds since the previous step. For example, steps at
 					// 0, 120 and 450 ms give delays of 120 and 330.
@@ -590,7 +590,7 @@ namespace HID
 					else
 					{
 						Macro.Time2 = Macro.Watchtime.ElapsedMilliseconds;
-						macrox.Delay = Convert.ToString(Macro.Time2 - Macro.Time1);
+						keyStep.Delay = Convert.ToString(Macro.Time2 - Macro.Time1);
 						Macro.Time1 = Macro.Time2;
 					}
 					Macro.MacroCount++;
@@ -606,14 +606,14 @@ namespace HID
 						Macro.KeyboardDatax[i][j] = KeyboardData[i][j];
 					}
 				}
-				return macrox;
+				return keyStep;
 			}
 			// A mouse event is one where the keyboard flag is 0 and the mouse button field in row
 			// 1, index 1, is non-zero. Any other combination falls through and returns an empty
 			// step.
 			if (Convert.ToInt32(KeyboardData[0][1]) == 0 && Convert.ToInt32(KeyboardData[1][1]) != 0)
 			{
-				Macro.Macrox macrox2 = new Macro.Macrox();
+				Macro.Macrox mouseStep = new Macro.Macrox();
 				// A mouse step is recorded when the button field or field 2 differs from the
 				// previous input. It is also always recorded when field 0 of row 1 is non-zero,
 				// even if nothing else changed.
@@ -624,13 +624,13 @@ namespace HID
 					// the step is dropped, but the input is still remembered.
 					if (mouseData[1] == null)
 					{
-						return macrox2;
+						return mouseStep;
 					}
-					macrox2.VisualKcode = mouseData[2];
-					macrox2.Kcode = mouseData[3];
-					macrox2.Button = mouseData[0];
-					macrox2.Action = mouseData[1];
-					macrox2.No = Macro.MacroCount.ToString();
+					mouseStep.VisualKcode = mouseData[2];
+					mouseStep.Kcode = mouseData[3];
+					mouseStep.Button = mouseData[0];
+					mouseStep.Action = mouseData[1];
+					mouseStep.No = Macro.MacroCount.ToString();
 					if (Macro.MacroCount == 0)
 					{
 						Macro.Watchtime.Start();
@@ -638,7 +638,7 @@ namespace HID
 					else
 					{
 						Macro.Time2 = Macro.Watchtime.ElapsedMilliseconds;
-						macrox2.Delay = Convert.ToString(Macro.Time2 - Macro.Time1);
+						mouseStep.Delay = Convert.ToString(Macro.Time2 - Macro.Time1);
 						Macro.Time1 = Macro.Time2;
 					}
 					Macro.MacroCount++;
@@ -650,7 +650,7 @@ namespace HID
 						Macro.KeyboardDatax[k][l] = KeyboardData[k][l];
 					}
 				}
-				return macrox2;
+				return mouseStep;
 			}
 			return new Macro.Macrox();
 		}
